@@ -1,0 +1,15 @@
+using System.Net.Sockets;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+
+using Common;
+using DSOControls;
+
+namespace CommonCode
+{
+    public class SIGNAL_PACK
+    {
+        public string sName;
+        public bool bInclude;
+    }
+}

@@ -1,0 +1,7 @@
+namespace CustomControls
+{
+    public interface ISaveFileDialogCEView : IFileDialogCEView
+    {
+        bool OverwritePrompt { get; set; }
+    }
+}

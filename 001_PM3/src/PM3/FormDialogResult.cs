@@ -1,0 +1,10 @@
+namespace PM3
+{
+    public enum FormDialogResult
+    {
+        None,
+        Close,
+        Disconnect,
+        ExitApplication
+    }
+}

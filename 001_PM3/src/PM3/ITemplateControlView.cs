@@ -1,0 +1,9 @@
+using System;
+
+namespace PM3
+{
+    public interface ITemplateControlView
+    {
+        event EventHandler buttonCloseClick;
+    }
+}

@@ -1,0 +1,10 @@
+namespace PM3
+{
+    public partial class PlotControl : System.Windows.Forms.UserControl
+    {
+        public PlotControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+namespace PribeTro.ReceiverInterface
+{
+    public enum eReceiverPort_Status
+    {
+        _Idle = 0,
+        _Searching = 1,
+        _CheckingReceiverType = 2,
+        _CheckingApplicationType = 3,
+        _CheckingApplicationVersion = 4,
+        _CheckingSysver = 5,
+        _CheckingSubscriptions = 6,
+        _CheckingController = 7,
+        _Done = 8,
+        _CheckingRadioVersion = 9,
+        _CheckingRadioSerialNumber = 10,
+        _CheckingRadioFrequency = 11,
+        _CheckingRadioMode = 12,
+        _LinkingControllerBootloader = 13,
+        _ActivateControllerUpgrade = 14,
+        _UpgradeControllerSW = 15,
+        _ControllerFileUpgrading = 16,
+        _ControllerTransferComplete = 17,
+        _ControllerVerifyAppStart = 18,
+        _CloseControllerBootLink = 19,
+        _ActivateControllerBoot1 = 20,
+        _ActivateControllerBoot2 = 21,
+        _LegacyControllerActivate = 22,
+        _LegacyControllerStart = 23,
+        _LegacyControllerTransfer = 24,
+        _ActivateLegacyControllerUpgrade = 25,
+        _ActivateLegacyGNSSUpgrade = 26,
+        _ProgrammingLegacyGNSSUpgrade = 27,
+        _SwappingApps = 28,
+        _RightARMactive = 29,
+        _RadioPreparingToLoad = 30,
+        _RadioTransferingFile = 31,
+        _RadioPerformingUpgrade = 32,
+        _Error = 33,
+        _TransmittingConfigurationFile = 34,
+        _ReceiverNotFound = 35
+    }
+}
