@@ -6,7 +6,7 @@ using System.Diagnostics;
 
 namespace CommonCode
 {
-    public class GPSFileStream : PC5500.ISerialStream
+    public class GPSFileStream : ISerialStream
     {
         /// <summary>
         /// All the database informatino for this app
@@ -27,7 +27,7 @@ namespace CommonCode
         /// <summary>
         /// Event used to notify others of a property change
         /// </summary>
-        public event PC5500.StringChangedEventArgs PropertyChanged;
+        public event StringChangedEventArgs PropertyChanged;
         /// <summary>
         /// Event used to notify of search started operation
         /// </summary>
@@ -43,11 +43,11 @@ namespace CommonCode
         /// <summary>
         /// Event to request database settings before connecting
         /// </summary>
-        public event PC5500.QuerySettingsEventArgs QuerySettings;
+        public event QuerySettingsEventArgs QuerySettings;
         /// <summary>
         /// Event used to notify of incomming data
         /// </summary>
-        public event PC5500.NewSerialDataEventArgs NewSerialDataReceived;
+        public event NewSerialDataEventArgs NewSerialDataReceived;
         /// <summary>
         /// The option selected to determine what file is used as the demo file
         /// </summary>
@@ -131,7 +131,7 @@ namespace CommonCode
             if (QuerySettings != null)
             {
                 bool dummy = false; // dummy means do not make this a primary connection
-                QuerySettings(this, out dummy);
+                QuerySettings(this, ref dummy);
             }
         }
         void OnPropertyChanged(string PropertyName, string Value)

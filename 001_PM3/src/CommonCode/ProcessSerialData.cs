@@ -7,14 +7,6 @@ using System.Text.RegularExpressions;
 
 namespace CommonCode
 {
-    /////////////////////
-    // Public Delegates
-    /////////////////////
-    public delegate void NewSerialDataToWriteEventArgs(object sender, string str);
-    public delegate void BaudRateChangeRequestEventArgs(object sender, Int32 baudrate);
-    public delegate void NMEADataEventArgs(object sender, string str);
-    public delegate void BinaryDataEventArgs(object sender, byte[] packet);
-    public delegate void CorrectionDataEventArgs(object sender, byte[] packet, MessageType msgType);
 
     public class ProcessSerialData : IProcessor
     {

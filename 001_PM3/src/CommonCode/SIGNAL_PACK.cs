@@ -2,8 +2,6 @@ using System.Net.Sockets;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 
-using Common;
-using DSOControls;
 
 namespace CommonCode
 {

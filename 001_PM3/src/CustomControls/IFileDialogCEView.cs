@@ -44,7 +44,14 @@ namespace CustomControls
         TextBox,        //1
         ComboBox,       //2
         SaveFileDialog, //3
-        OpenFileDialog  //4
+        OpenFileDialog, //4
+        // names the callers use for a ComboBox item
+        ComboBoxEdit = ComboBox,
+        Editable = ComboBox,
+        DropDownList = ComboBox,
+        Combo = ComboBox,
+        List = ComboBox,
+        Select = ComboBox
     }
    
    

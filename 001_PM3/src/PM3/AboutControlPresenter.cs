@@ -1,5 +1,4 @@
 using System;
-using Hg;
 using CommonCode;
 
 namespace PM3

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using CommonCode;
-using Hg;
 
 namespace PM3
 {

@@ -1,5 +1,4 @@
 using System;
-using Hg;
 using CommonCode;
 using System.Windows.Forms;
 using System.IO.Ports;

@@ -6,20 +6,6 @@ using CommonCode;
 
 namespace PM3
 {
-    // Presenter for Control
-    public interface IS320AboutControlView
-    {
-        event EventHandler buttonCloseClick;
-        event EventHandler ControlLoaded;
-        event EventHandler ControlDisposed;
-        //
-        // World Servo properties
-        CustomControls.CustomRowCollection propertiesControlView1_Rows { get; }
-        CustomControls.CustomColumnCollection propertiesControlView1_Columns { get; }
-        void propertiesControlView1_UpdateRows();
-        void propertiesControlView1_Bind();
-    }
-
     public class S320AboutControlView : S320AboutControl, IS320AboutControlView
     {
         public event System.EventHandler buttonCloseClick;

@@ -36,7 +36,7 @@ namespace PM3
             panel1 = new System.Windows.Forms.Panel();
             labelTitle = new System.Windows.Forms.Label();
             buttonClose = new System.Windows.Forms.Button();
-            propertiesControlView1 = new PM3.CustomControls.PropertiesControlView();
+            propertiesControlView1 = new CustomControls.PropertiesControlView();
             buttonAllOff = new System.Windows.Forms.Button();
             panel1.SuspendLayout();
             base.SuspendLayout();

@@ -1,6 +1,5 @@
 using CommonCode;
 using CustomControls;
-using GpsIndependent;
 using PM3.Properties;
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using PM3.CommonCode;
+using CommonCode;
 
 namespace PM3
 {

@@ -5,9 +5,6 @@ using System.Collections.Generic;
 using CustomControls;
 using PM3.Properties;
 using CommonCode;
-using PresentationControls;
-using CanlibCS_Net;
-using PM3.PresentationClasses;
 
 namespace PM3
 {

@@ -1,0 +1,6 @@
+namespace CustomControls
+{
+    public interface IOpenFileDialogCEView : IFileDialogCEView
+    {
+    }
+}
