@@ -14,4 +14,14 @@ namespace CommonCode
         TCPIP_CONNECTION = 1,
         CAN_CONNECTION = 2
     }
+
+    /// <summary>
+    /// Modes of the connection dialog: Normal, Auto-Baud and Recovery.
+    /// </summary>
+    public enum ConnectionModePolled
+    {
+        GREEN = 0,
+        NARROW = 1,
+        SPAN = 2
+    }
 }

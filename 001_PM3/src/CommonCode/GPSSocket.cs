@@ -362,7 +362,10 @@ namespace CommonCode
                         OnQuerySettings(ref StopReadingSocketData);
 
                         if(!StopReadingSocketData)
+                        {
                             OnConnected();
+                            return;
+                        }
                     }
                 }
             }

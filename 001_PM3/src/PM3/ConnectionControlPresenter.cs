@@ -43,7 +43,7 @@ namespace PM3
         {
             switch (view.comboBoxConnectionType_SelectedIndex)
             {
-                case ((int)ConnectionType.SERIAL_CONNECTION):
+                case ((int)ConnectionDeviceType.SERIAL_CONNECTION):
                     {
                         ShowSerialSettingsPanel();
                         
@@ -55,7 +55,7 @@ namespace PM3
                         break;
                     }
                     
-                case ((int)ConnectionType.TCPIP_CONNECTION):
+                case ((int)ConnectionDeviceType.TCPIP_CONNECTION):
                     {
                         ShowTCPIPConnectionPanel();
                         view.buttonSearch_Enabled = true;
@@ -390,7 +390,7 @@ namespace PM3
 
         void view_buttonSearchClick(object sender, EventArgs e)
         {
-            if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionType.SERIAL_CONNECTION))
+            if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionDeviceType.SERIAL_CONNECTION))
             {
                 if (view.SerialConnection == null || !view.SerialConnection.Stream.IsOpen)
                 {
@@ -423,7 +423,7 @@ namespace PM3
                     }
                 }
             }
-            else if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionType.TCPIP_CONNECTION))
+            else if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionDeviceType.TCPIP_CONNECTION))
             {
                 if (view.SerialConnection == null || !view.SerialConnection.Stream.IsOpen)
                 {
@@ -469,12 +469,12 @@ namespace PM3
             {
                 // Save this to the registry and restore it the next time the application is launched
                 registryHandler.ConnectionType = view.comboBoxConnectionType_SelectedIndex;
-                if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionType.TCPIP_CONNECTION))
+                if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionDeviceType.TCPIP_CONNECTION))
                 {
                     registryHandler.SocketAddress = view.textBoxIP_Text;
                     registryHandler.SocketPort = view.textBoxPort_Text;
                 }
-                else if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionType.CAN_CONNECTION))
+                else if (view.comboBoxConnectionType_SelectedIndex == ((int)ConnectionDeviceType.CAN_CONNECTION))
                 {
                     registryHandler.LastCANBaudRate = ConnectedBaudRate;
                 }

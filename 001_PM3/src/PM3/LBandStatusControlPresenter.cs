@@ -193,7 +193,7 @@ namespace PM3
                 view.textBoxOmniStarAzimuth_Text = db.Omnistar_Azimuth.ToString();
 
                 //- Set Progress Bar
-                view.verticalProgressBar1_Value1 = db.Omnistar_BER;
+                view.verticalProgressBar1_Value1 = db.LBAND_BER;
 
             }
 

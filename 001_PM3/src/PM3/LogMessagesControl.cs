@@ -10,7 +10,7 @@ namespace PM3
 		protected System.Windows.Forms.Panel panel1;
 		protected System.Windows.Forms.Label labelTitle;
 		protected System.Windows.Forms.Button buttonClose;
-		private System.Windows.Forms.Panel panel2;
+		protected System.Windows.Forms.Panel panel2;
 		protected System.Windows.Forms.CheckBox checkBoxIncludeReceiverConfig;
 		protected System.Windows.Forms.PictureBox pictureBoxLogging;
 		protected System.Windows.Forms.Label labelLogFileInfo;
@@ -24,23 +24,23 @@ namespace PM3
 		protected System.Windows.Forms.CheckBox checkBoxTimestamps;
 		protected System.Windows.Forms.ComboBox comboBoxFreq;
 		protected System.Windows.Forms.Label labelFreq;
-		private System.Windows.Forms.LinkLabel linkLabelDownloadRinexTools;
+		protected System.Windows.Forms.LinkLabel linkLabelDownloadRinexTools;
 		protected System.Windows.Forms.Label labelRinexSiteName;
 		protected System.Windows.Forms.CheckBox checkBoxAutoRinexConvert;
-		protected System.Windows.Forms.Label label4;
+		protected System.Windows.Forms.Label labelRinexAntennaDelta;
 		protected System.Windows.Forms.Label labelRinexAntennaInfo;
 		protected System.Windows.Forms.Label labelRinexObserverAgency;
 		protected System.Windows.Forms.Label labelRinexSiteNumber;
 		protected System.Windows.Forms.TextBox textBoxRinexSiteName;
-		protected System.Windows.Forms.TextBox textBox4;
-		protected System.Windows.Forms.TextBox textBox3;
-		protected System.Windows.Forms.TextBox textBox2;
+		protected System.Windows.Forms.TextBox textBoxRinexAntennaDelta;
+		protected System.Windows.Forms.TextBox textBoxRinexAntennaNumberType;
+		protected System.Windows.Forms.TextBox textBoxRinexObserverAgency;
 		protected System.Windows.Forms.TextBox textBoxRinexSiteNumber;
 		protected System.Windows.Forms.RadioButton radioButtonV3;
 		protected System.Windows.Forms.RadioButton radioButtonV2;
 		protected System.Windows.Forms.Label labelOBAGC_error;
 		protected System.Windows.Forms.Label labelANTType_error;
-		protected System.Windows.Forms.Label label1;
+		protected System.Windows.Forms.Label labelHEN_error;
 		protected System.Windows.Forms.ProgressBar progressBarRinexConversion;
 		protected System.Windows.Forms.ComboBox comboBoxAutomaticFiles;
 
@@ -64,17 +64,17 @@ namespace PM3
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.comboBoxAutomaticFiles = new System.Windows.Forms.ComboBox();
 			this.progressBarRinexConversion = new System.Windows.Forms.ProgressBar();
-			this.label1 = new System.Windows.Forms.Label();
+			this.labelHEN_error = new System.Windows.Forms.Label();
 			this.labelANTType_error = new System.Windows.Forms.Label();
 			this.labelOBAGC_error = new System.Windows.Forms.Label();
 			this.radioButtonV3 = new System.Windows.Forms.RadioButton();
 			this.radioButtonV2 = new System.Windows.Forms.RadioButton();
-			this.label4 = new System.Windows.Forms.Label();
-			this.textBox4 = new System.Windows.Forms.TextBox();
+			this.labelRinexAntennaDelta = new System.Windows.Forms.Label();
+			this.textBoxRinexAntennaDelta = new System.Windows.Forms.TextBox();
 			this.labelRinexAntennaInfo = new System.Windows.Forms.Label();
-			this.textBox3 = new System.Windows.Forms.TextBox();
+			this.textBoxRinexAntennaNumberType = new System.Windows.Forms.TextBox();
 			this.labelRinexObserverAgency = new System.Windows.Forms.Label();
-			this.textBox2 = new System.Windows.Forms.TextBox();
+			this.textBoxRinexObserverAgency = new System.Windows.Forms.TextBox();
 			this.labelRinexSiteNumber = new System.Windows.Forms.Label();
 			this.textBoxRinexSiteNumber = new System.Windows.Forms.TextBox();
 			this.labelRinexSiteName = new System.Windows.Forms.Label();
@@ -129,17 +129,17 @@ namespace PM3
 			//
 			this.panel2.Controls.Add(this.comboBoxAutomaticFiles);
 			this.panel2.Controls.Add(this.progressBarRinexConversion);
-			this.panel2.Controls.Add(this.label1);
+			this.panel2.Controls.Add(this.labelHEN_error);
 			this.panel2.Controls.Add(this.labelANTType_error);
 			this.panel2.Controls.Add(this.labelOBAGC_error);
 			this.panel2.Controls.Add(this.radioButtonV3);
 			this.panel2.Controls.Add(this.radioButtonV2);
-			this.panel2.Controls.Add(this.label4);
-			this.panel2.Controls.Add(this.textBox4);
+			this.panel2.Controls.Add(this.labelRinexAntennaDelta);
+			this.panel2.Controls.Add(this.textBoxRinexAntennaDelta);
 			this.panel2.Controls.Add(this.labelRinexAntennaInfo);
-			this.panel2.Controls.Add(this.textBox3);
+			this.panel2.Controls.Add(this.textBoxRinexAntennaNumberType);
 			this.panel2.Controls.Add(this.labelRinexObserverAgency);
-			this.panel2.Controls.Add(this.textBox2);
+			this.panel2.Controls.Add(this.textBoxRinexObserverAgency);
 			this.panel2.Controls.Add(this.labelRinexSiteNumber);
 			this.panel2.Controls.Add(this.textBoxRinexSiteNumber);
 			this.panel2.Controls.Add(this.labelRinexSiteName);
@@ -182,15 +182,15 @@ namespace PM3
 			this.progressBarRinexConversion.Size = new System.Drawing.Size(132, 20);
 			this.progressBarRinexConversion.Visible = false;
 			//
-			// label1
+			// labelHEN_error
 			//
-			this.label1.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-			this.label1.ForeColor = System.Drawing.Color.Red;
-			this.label1.Location = new System.Drawing.Point(224, 349);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(141, 14);
-			this.label1.Text = "Format:<H>/<E>/<N>";
-			this.label1.Visible = false;
+			this.labelHEN_error.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
+			this.labelHEN_error.ForeColor = System.Drawing.Color.Red;
+			this.labelHEN_error.Location = new System.Drawing.Point(224, 349);
+			this.labelHEN_error.Name = "labelHEN_error";
+			this.labelHEN_error.Size = new System.Drawing.Size(141, 14);
+			this.labelHEN_error.Text = "Format:<H>/<E>/<N>";
+			this.labelHEN_error.Visible = false;
 			//
 			// labelANTType_error
 			//
@@ -232,23 +232,23 @@ namespace PM3
 			this.radioButtonV2.Text = "V2";
 			this.radioButtonV2.Visible = false;
 			//
-			// label4
+			// labelRinexAntennaDelta
 			//
-			this.label4.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
-			this.label4.Location = new System.Drawing.Point(225, 317);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(133, 11);
-			this.label4.Text = "ANTENNA: DELTA H/E/N";
-			this.label4.Visible = false;
+			this.labelRinexAntennaDelta.Font = new System.Drawing.Font("Tahoma", 7F, System.Drawing.FontStyle.Regular);
+			this.labelRinexAntennaDelta.Location = new System.Drawing.Point(225, 317);
+			this.labelRinexAntennaDelta.Name = "labelRinexAntennaDelta";
+			this.labelRinexAntennaDelta.Size = new System.Drawing.Size(133, 11);
+			this.labelRinexAntennaDelta.Text = "ANTENNA: DELTA H/E/N";
+			this.labelRinexAntennaDelta.Visible = false;
 			//
-			// textBox4
+			// textBoxRinexAntennaDelta
 			//
-			this.textBox4.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-			this.textBox4.Location = new System.Drawing.Point(225, 329);
-			this.textBox4.Name = "textBox4";
-			this.textBox4.Size = new System.Drawing.Size(133, 19);
-			this.textBox4.TabIndex = 54;
-			this.textBox4.Visible = false;
+			this.textBoxRinexAntennaDelta.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+			this.textBoxRinexAntennaDelta.Location = new System.Drawing.Point(225, 329);
+			this.textBoxRinexAntennaDelta.Name = "textBoxRinexAntennaDelta";
+			this.textBoxRinexAntennaDelta.Size = new System.Drawing.Size(133, 19);
+			this.textBoxRinexAntennaDelta.TabIndex = 54;
+			this.textBoxRinexAntennaDelta.Visible = false;
 			//
 			// labelRinexAntennaInfo
 			//
@@ -259,14 +259,14 @@ namespace PM3
 			this.labelRinexAntennaInfo.Text = "ANT # / TYPE";
 			this.labelRinexAntennaInfo.Visible = false;
 			//
-			// textBox3
+			// textBoxRinexAntennaNumberType
 			//
-			this.textBox3.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-			this.textBox3.Location = new System.Drawing.Point(225, 280);
-			this.textBox3.Name = "textBox3";
-			this.textBox3.Size = new System.Drawing.Size(133, 19);
-			this.textBox3.TabIndex = 51;
-			this.textBox3.Visible = false;
+			this.textBoxRinexAntennaNumberType.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+			this.textBoxRinexAntennaNumberType.Location = new System.Drawing.Point(225, 280);
+			this.textBoxRinexAntennaNumberType.Name = "textBoxRinexAntennaNumberType";
+			this.textBoxRinexAntennaNumberType.Size = new System.Drawing.Size(133, 19);
+			this.textBoxRinexAntennaNumberType.TabIndex = 51;
+			this.textBoxRinexAntennaNumberType.Visible = false;
 			//
 			// labelRinexObserverAgency
 			//
@@ -277,14 +277,14 @@ namespace PM3
 			this.labelRinexObserverAgency.Text = "<OBSERVER >/ <AGENCY>";
 			this.labelRinexObserverAgency.Visible = false;
 			//
-			// textBox2
+			// textBoxRinexObserverAgency
 			//
-			this.textBox2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
-			this.textBox2.Location = new System.Drawing.Point(225, 232);
-			this.textBox2.Name = "textBox2";
-			this.textBox2.Size = new System.Drawing.Size(133, 19);
-			this.textBox2.TabIndex = 48;
-			this.textBox2.Visible = false;
+			this.textBoxRinexObserverAgency.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
+			this.textBoxRinexObserverAgency.Location = new System.Drawing.Point(225, 232);
+			this.textBoxRinexObserverAgency.Name = "textBoxRinexObserverAgency";
+			this.textBoxRinexObserverAgency.Size = new System.Drawing.Size(133, 19);
+			this.textBoxRinexObserverAgency.TabIndex = 48;
+			this.textBoxRinexObserverAgency.Visible = false;
 			//
 			// labelRinexSiteNumber
 			//

@@ -53,6 +53,8 @@ namespace PM3
         private SetupPortCControlView SetupPortCTabControl;
         private SetupPortUControlView SetupPortUTabControl;
         private TerminalControlView TerminalTabControl;
+        private SetupPortCAN SetupPortCANTabControl;
+        private IQFuzzBall IQFuzzBallTabControl;
 
         // Tab pages:
         private TabPage AboutTabPage;
@@ -81,6 +83,8 @@ namespace PM3
         private TabPage SetupPortCTabPage;
         private TabPage SetupPortUTabPage;
         private TabPage TerminalTabPage;
+        private TabPage SetupPortCANTabPage;
+        private TabPage IQFuzzBallTabPage;
 
         private Int32 DiffChangedCount = 0;
         private Int32 countTimer = 0;
@@ -270,6 +274,12 @@ namespace PM3
             }
             db.ControlsLoadingStatus = "Loading Logging Controls...";
             ShowLogMessagesControl();
+            if (db.bIsCANreceiver)
+            {
+                db.ControlsLoadingStatus = "Loading CAN message Control...";
+                ShowCANMessageControl();
+                ShowIQFuzzBallControl();
+            }
             db.ControlsLoadingStatus = "Loading About Control...";
             ShowAboutControl();
             db.ControlsLoadingStatus = "";
@@ -493,6 +503,12 @@ namespace PM3
             ShowPlotControl();
             db.ControlsLoadingStatus = "Loading Logging Controls...";
             ShowLogMessagesControl();
+            if (db.bIsCANreceiver)
+            {
+                db.ControlsLoadingStatus = "Loading CAN message Control...";
+                ShowCANMessageControl();
+                ShowIQFuzzBallControl();
+            }
             db.ControlsLoadingStatus = "Loading About Control...";
             ShowAboutControl();
             db.ControlsLoadingStatus = "";
@@ -986,6 +1002,41 @@ namespace PM3
                 TerminalTabPage.Controls.Add(TerminalTabControl);
                 AddTabPage(TerminalTabPage, controlTypes.TerminalControlView);
 
+            }
+        }
+
+        private void ShowCANMessageControl()
+        {
+            if (!this.LoadedControls.Contains(controlTypes.SetupPortCANControlView))
+            {
+                SetupPortCANTabControl = new SetupPortCAN(mySerialConnection);
+                SetupPortCANTabControl.Name = "CAN";
+                SetupPortCANTabControl.Visible = true;
+                SetupPortCANTabControl.Location = new System.Drawing.Point(0, 0);
+                SetupPortCANTabControl.Dock = DockStyle.Fill;
+                SetupPortCANTabControl.buttonCloseClick += new System.EventHandler(Control_Close);
+                SetupPortCANTabPage = new TabPage();
+                SetupPortCANTabPage.Text = SetupPortCANTabControl.Name;
+                SetupPortCANTabPage.Controls.Add(SetupPortCANTabControl);
+                AddTabPage(SetupPortCANTabPage, controlTypes.SetupPortCANControlView);
+            }
+        }
+
+        private void ShowIQFuzzBallControl()
+        {
+            if (PocketMaxRegistryHandler.Instance.IQFuzzBallTestPage &&
+                !this.LoadedControls.Contains(controlTypes.IQFuzzBallControlView))
+            {
+                IQFuzzBallTabControl = new IQFuzzBall(mySerialConnection);
+                IQFuzzBallTabControl.Name = "IQFuzzBall";
+                IQFuzzBallTabControl.Visible = true;
+                IQFuzzBallTabControl.Location = new System.Drawing.Point(0, 0);
+                IQFuzzBallTabControl.Dock = DockStyle.Fill;
+                IQFuzzBallTabControl.buttonCloseClick += new System.EventHandler(Control_Close);
+                IQFuzzBallTabPage = new TabPage();
+                IQFuzzBallTabPage.Text = IQFuzzBallTabControl.Name;
+                IQFuzzBallTabPage.Controls.Add(IQFuzzBallTabControl);
+                AddTabPage(IQFuzzBallTabPage, controlTypes.IQFuzzBallControlView);
             }
         }
 

@@ -62,7 +62,7 @@ namespace PM3
             this.MdiEnabled = true;
 
             //show splash
-             CommonCode.SplashScreen mySplashScreen = new CommonCode.SplashScreen();
+             PM3.SplashScreen mySplashScreen = new PM3.SplashScreen();
              mySplashScreen.Show();
              mySplashScreen.Update();
 

@@ -9,6 +9,8 @@ namespace PM3
     /// </summary>
     public class RTKControlView : RTKControl, IRTKControlView
     {
+        private SerialConnection _myConnection;
+
         /// <summary>
         /// Constructor for this class
         /// </summary>

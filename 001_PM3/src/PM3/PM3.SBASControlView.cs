@@ -10,6 +10,8 @@ namespace PM3
     /// </summary>
     public class SBASControlView : SBASControl, ISBASControlView
     {
+        private SerialConnection _myConnection;
+
         /// <summary>
         /// Constructor for this class
         /// </summary>

@@ -116,6 +116,12 @@ namespace PM3.Properties {
             }
         }
         
+        internal static string ApplicationNameMELTANO {
+            get {
+                return ResourceManager.GetString("ApplicationNameMELTANO", resourceCulture);
+            }
+        }
+        
         internal static string Azimuth {
             get {
                 return ResourceManager.GetString("Azimuth", resourceCulture);
