@@ -3,7 +3,7 @@
 // mono WebStub.exe --port 5080 --version 9.9.9.9 [--log file]
 // Then run the program with http_proxy=http://127.0.0.1:5080 (and no_proxy unset): its requests arrive here
 // as proxy requests (absolute URI in the request line); they are matched by path, whatever the host.
-//   GET  .../download/PocketMAX3/Mobile/PM3Mobile.application  update manifest announcing --version for PM3.application
+//   GET  .../*.application  the update manifest that VersionChecker reads, announcing --version for PM3.application
 //   POST .../gdform.php                                          error report / feedback: recorded, "200 OK"
 //   anything else                                                "404 Not Found" (so the .cab download after an
 //                                                                accepted update prompt fails quietly)
@@ -31,7 +31,7 @@ namespace WebStub
     /// <summary>HTTP server on 127.0.0.1 that answers the version check and takes the error report.</summary>
     public class WebServer
     {
-        public const string ManifestPath = "/download/PocketMAX3/Mobile/PM3Mobile.application";
+        public const string ManifestSuffix = ".application";
         public const string ReportPath = "/gdform.php";
 
         /// <summary>Version announced in the manifest for PM3.application.</summary>
@@ -120,7 +120,7 @@ namespace WebStub
                     string path = record.Url;
                     Uri uri;
                     if (Uri.TryCreate(record.Url, UriKind.Absolute, out uri)) path = uri.AbsolutePath;
-                    if (record.Method == "GET" && path == ManifestPath)
+                    if (record.Method == "GET" && path.EndsWith(ManifestSuffix))
                         Respond(stream, "200 OK", "application/x-ms-application", Manifest());
                     else if (record.Method == "POST" && path == ReportPath)
                         Respond(stream, "200 OK", "text/html", "<html><body>OK</body></html>");
