@@ -758,9 +758,9 @@ namespace CommonCode
             }
         }
 
-        private void ChangePortBaudRate(int BaudRate, string PortName)
+        private void ChangePortBaudRate(int BaudRate, string PortName, string prefixStr)
         {
-            OnWriteLine("$JBAUD," + BaudRate.ToString() + "," + PortName + ",SAVE");
+            OnWriteLine(prefixStr + "$JBAUD," + BaudRate.ToString() + "," + PortName + ",SAVE");
             if (db.DataRxConfig.Thisport.ToUpper() == PortName)
             {
                 OnBaudRateChangeRequest(BaudRate);
@@ -1338,7 +1338,7 @@ namespace CommonCode
             {
                 db.SaveStatusString = portName + ": set Baud rate @ " + dataConfigPort.iBaudRate.ToString();
                 db.SaveStatusString = portName + ": Switching Baud rate to " + dataConfigPort.iBaudRate.ToString();
-                ChangePortBaudRate(dataConfigPort.iBaudRate, portName);
+                ChangePortBaudRate(dataConfigPort.iBaudRate, portName, prefixStr);
                 Thread.Sleep(iPauseTime);
             }
 
@@ -3114,7 +3114,7 @@ namespace CommonCode
 
             if (db.OriginalRxConfig.DiffType != db.DataRxConfig.DiffType && db.DataRxConfig.DiffType != "")
             {
-                OnWriteLine(strPrefix + "$JDIFF,TYPE" + db.DataRxConfig.DiffType + sEnd);
+                OnWriteLine(strPrefix + "$JDIFF,TYPE," + db.DataRxConfig.DiffType + sEnd);
                 db.SaveStatusString = "Change Diff Type to " + db.DataRxConfig.DiffType;
                 Thread.Sleep(iPauseTime);
             }

@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonCode;
+using CustomControls;
+using ReceiverStub;
+using Xunit;
+
+namespace PM3.Tests
+{
+    /// <summary>Setup, configuration, terminal, logging and profile screens against the receiver stand-in.</summary>
+    public class SetupTests
+    {
+        /// <summary>Connects and does what the connection dialog's Config button does before the screens load.</summary>
+        static SerialConnection Launch(Rig rig)
+        {
+            SerialConnection conn = rig.Connect();
+            rig.Db.StoreOriginalReceiverConfig();
+            rig.Db.runningInFullPocketMax = false;
+            rig.Db.JshowMessagesUpdateEnabled = true;
+            return conn;
+        }
+
+        /// <summary>Puts a screen on a shown form, as the main window's tab does.</summary>
+        static Form Host(Control c)
+        {
+            var f = new Form { Width = 800, Height = 600 };
+            c.Dock = DockStyle.Fill;
+            f.Controls.Add(c);
+            f.Show();
+            Rig.WaitFor(() => false, 200);
+            return f;
+        }
+
+        /// <summary>Clicks a button of a layout that keeps it in a non-public field.</summary>
+        static void Click(object view, string field)
+        {
+            var b = (Control)view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.FlattenHierarchy).GetValue(view);
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Edits the Change column of a grid row as the grid's combo box does.</summary>
+        static void Change(CustomRowCollection rows, string row, string text)
+        {
+            rows.First(r => r.Name == row).Items[2].Text = text;
+        }
+
+        static string Current(CustomRowCollection rows, string row)
+        {
+            return rows.First(r => r.Name == row).Items[1].Text;
+        }
+
+        static void Save(SerialConnection conn)
+        {
+            var save = new SaveSettingsControlView(conn);
+            save.Show();
+            save.OnButtonSaveClick();
+            save.Close();
+        }
+
+        [Fact]
+        public void PortTabsSendTheirChangesOnSaveAndShowTheRequeriedValues()
+        {
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                var a = new SetupPortAControlView();
+                var b = new SetupPortBControlView();
+                var c = new SetupPortCControlView();
+                var u = new SetupPortUControlView();
+                using (Host(a)) using (Host(b)) using (Host(c)) using (Host(u))
+                {
+                    Assert.Equal("Port A - [THIS PORT]", a.labelTitle_Text);
+                    Assert.Equal("19200", Current(b.propertiesControlView1_Rows, "BaudRate"));
+                    Change(a.propertiesControlView1_Rows, "BaudRate", "38400");
+                    Change(a.propertiesControlView1_Rows, "GSA", "5 Hz");
+                    Change(b.propertiesControlView1_Rows, "GGA", "2 Hz");
+                    Change(c.propertiesControlView1_Rows, "BaudRate", "57600");
+                    Change(u.propertiesControlView1_Rows, "Bin1", "1 Hz");
+                    Save(conn);
+                    lock (rig.Receiver.Sync)
+                    {
+                        RxState s = rig.Receiver.State;
+                        Assert.Equal(38400, s.Baud["PORTA"]);
+                        Assert.Equal(5, s.Rate("PORTA", "GPGSA"));
+                        Assert.Equal(2, s.Rate("PORTB", "GPGGA"));
+                        Assert.Equal(57600, s.Baud["PORTC"]);
+                        Assert.Equal(1, s.Rate("PORTU", "1"));
+                        Assert.Equal(rig.Receiver.State.Rate("PORTA", "GPGSA"), rig.Receiver.Saved.Rate("PORTA", "GPGSA"));
+                    }
+                    Assert.True(Rig.WaitFor(() => Current(a.propertiesControlView1_Rows, "GSA") == "5 Hz", 3000));
+                    Assert.Equal("2 Hz", Current(b.propertiesControlView1_Rows, "GGA"));
+
+                    Click(b, "buttonAllOff");
+                    Assert.Equal("Off", b.propertiesControlView1_Rows.First(r => r.Name == "GGA").Items[2].Text);
+                    Assert.Equal(0f, rig.Db.DataConfigPortB.fGGARate);
+                }
+            }
+        }
+
+        static ReceiverOptions S320()
+        {
+            return new ReceiverOptions { Engine = "DF3", InUseApp = "RTKBAS", OtherApp = "WAAS", Subscription = 0x6C, Diff = "RTK", ControlVersion = "S320_1.00" };
+        }
+
+        [Fact]
+        public void S320BluetoothPortsAndAboutWork()
+        {
+            using (var rig = new Rig(S320()))
+            {
+                SerialConnection conn = Launch(rig);
+                Assert.True(rig.Db.S320);
+                var bt1 = new SetupPortBT1ControlView();
+                var bt2 = new SetupPortBT2ControlView();
+                var about = new S320AboutControlView(conn);
+                using (Host(bt1)) using (Host(bt2)) using (Host(about))
+                {
+                    Console.WriteLine(string.Join("|", about.propertiesControlView1_Rows.Select(r => r.Name + "=" + r.Items[1].Text)));
+                    Change(bt1.propertiesControlView1_Rows, "GGA", "1 Hz");
+                    Change(bt2.propertiesControlView1_Rows, "BaudRate", "115200");
+                    Save(conn);
+                    Console.WriteLine(string.Join("\n", rig.Receiver.ReceivedLines()));
+                    lock (rig.Receiver.Sync)
+                    {
+                        Assert.Equal(1, rig.Receiver.State.Rate("BT1", "GPGGA"));
+                        Assert.Equal(115200, rig.Receiver.State.Baud["BT2"]);
+                    }
+                    Assert.True(Rig.WaitFor(() => Current(bt1.propertiesControlView1_Rows, "GGA") == "1 Hz", 3000));
+                }
+            }
+        }
+    }
+}
