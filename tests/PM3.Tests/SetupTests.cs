@@ -36,8 +36,12 @@ namespace PM3.Tests
         /// <summary>Clicks a button of a layout that keeps it in a non-public field.</summary>
         static void Click(object view, string field)
         {
-            var b = (Control)view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.FlattenHierarchy).GetValue(view);
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(b, new object[] { EventArgs.Empty });
+            Click(Field<Control>(view, field));
+        }
+
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         static T Field<T>(object o, string name)
@@ -137,6 +141,59 @@ namespace PM3.Tests
                         Assert.Equal(115200, rig.Receiver.State.Baud["BT2"]);
                     }
                     Assert.True(Rig.WaitFor(() => Current(bt1.propertiesControlView1_Rows, "GGA") == "1 Hz", 3000));
+                }
+            }
+        }
+
+        /// <summary>Answers the next message boxes with their default (Enter) from the UI loop.</summary>
+        static Timer AnswerMessageBoxes(Keys key)
+        {
+            var t = new Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox")) { f.DialogResult = key == Keys.Y ? DialogResult.Yes : DialogResult.No; }
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void RxConfigChangesGoOutOnSaveAndFactoryResetRequeries()
+        {
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                var view = new ReceiverConfigControlView(conn);
+                using (Host(view))
+                {
+                    CustomRowCollection rows = view.propertiesControlView1_Rows;
+                    Assert.Equal("5", Current(rows, "ElevationMask"));
+                    Change(rows, "DiffSource", "NONE");
+                    Change(rows, "ElevationMask", "10");
+                    Change(rows, "Decimals", "5");
+                    Change(rows, "GPSOnlyMode", "YES");
+                    Click(view, "checkBoxCMR");
+                    Click(view.CheckBoxList.First(c => c.Text == "GALE1BC"));
+                    Save(conn);
+                    lock (rig.Receiver.Sync)
+                    {
+                        RxState s = rig.Receiver.State;
+                        Assert.Equal("NONE", s.DiffSource);
+                        Assert.Equal("10", s.Settings["JMASK"]);
+                        Assert.Equal(5, s.Decimals);
+                        Assert.Contains("GPSONLY", s.Modes);
+                        Assert.DoesNotContain("CMR", s.Included["JDIFFX"]);
+                        Assert.DoesNotContain("GALE1BC", s.Included["JSIGNAL"]);
+                    }
+                    Assert.True(Rig.WaitFor(() => Current(rows, "ElevationMask") == "10", 3000));
+
+                    rig.Receiver.Handle("$JMASK,20");
+                    rig.Receiver.Handle("$JSAVE");
+                    using (AnswerMessageBoxes(Keys.Y))
+                        Click(view, "buttonFactoryReset");
+                    Assert.True(rig.Receiver.WaitForCommand("$JRESET,BOOT", 1000));
+                    Assert.True(Rig.WaitFor(() => Current(rows, "ElevationMask") == "20", 3000));
                 }
             }
         }
