@@ -197,5 +197,70 @@ namespace PM3.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AboutShowsVersionsApplicationsAndSubscriptionsFromTheReceiver()
+        {
+            using (var rig = new Rig(new ReceiverOptions { Subscription = 0x40 }))
+            {
+                Launch(rig);
+                IAboutControlView view = new AboutControlView();
+                using (Host((Control)view))
+                {
+                    Assert.Equal("WAAS 1.0Aa01a", view.textBoxApplication1_Text);
+                    Assert.StartsWith("RTKBAS", view.textBoxApplication2_Text);
+                    Assert.Equal("SX2", view.textBoxReceiverEngine_Text);
+                    Assert.Equal("STUB-1.0", view.textBoxReceiverSysver_Text);
+                    Assert.Equal("12345678", view.textBoxSerialNumber_Text);
+                    Assert.Equal("MULTI-GNSS", view.textBoxRxSubscriptions_Text.Trim());
+                }
+            }
+        }
+
+        [Fact]
+        public void BaseSetsANewReferencePositionOnTheReceiver()
+        {
+            using (var rig = new Rig(new ReceiverOptions { Engine = "DF3", InUseApp = "RTKBAS", OtherApp = "WAAS", Subscription = 0x6C, Diff = "NONE" }))
+            {
+                SerialConnection conn = Launch(rig);
+                IBaseControlView view = new BaseControlView(conn);
+                using (Host((Control)view))
+                {
+                    view.comboBoxDMS_SelectedIndex = 2;
+                    view.textBoxLatitude_Text = "50.5";
+                    view.textBoxLongitude_Text = "-113.25";
+                    view.textBoxHeight_Text = "1010.5";
+                    Click(view, "buttonSetNewReference");
+                    lock (rig.Receiver.Sync) Assert.Equal("50.5,-113.25,1010.5", rig.Receiver.State.BaseRef);
+                    Assert.True(Rig.WaitFor(() => Math.Abs(rig.Db.BaseKnownCoordinatesList[0].dLatitude - 50.5) < 1e-6, 5000));
+                }
+            }
+        }
+
+        [Fact]
+        public void S320SetupWritesTheChangedSettingsAndSmsIsRelayed()
+        {
+            using (var rig = new Rig(S320()))
+            {
+                SerialConnection conn = Launch(rig);
+                var view = new S320UIControlView(conn);
+                using (Host(view))
+                {
+                    Change(view.propertiesControlView1_Rows, "Buzzer", "OFF");
+                    view.comboBoxSetup_SelectedIndex = 3;
+                    using (AnswerMessageBoxes(Keys.N))
+                        Click(view, "buttonSetup");
+                    lock (rig.Receiver.Sync) Assert.Equal("OFF", rig.Receiver.State.Settings["JBUZZER"]);
+                    Assert.Equal("OFF", Current(view.propertiesControlView1_Rows, "Buzzer"));
+                    Assert.Equal("LINK", rig.Db.DataS320Config.sGSMMode);
+                    Assert.Equal("Update", view.buttonSetup_Text);
+
+                    view.comboBoxRecipientSMS_Text = "5550002";
+                    view.comboBoxSendSMS_Text = "HELLO";
+                    Click(view, "buttonSendSMS");
+                    Assert.True(rig.Receiver.WaitForCommand("$JRELAY,PORTC,$JSMS,SEND,5550002,HELLO", 1000));
+                }
+            }
+        }
     }
 }
