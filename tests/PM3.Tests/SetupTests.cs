@@ -262,5 +262,117 @@ namespace PM3.Tests
                 }
             }
         }
+
+        [Fact]
+        public void SaveIsRefusedWhileLoggingAndSaveAndDisconnectWritesSavesAndCloses()
+        {
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                var view = new SaveSettingsControlView(conn);
+                view.Show();
+                rig.Db.DataConfigPortB.sGGARate = "2 Hz";
+                rig.Db.LoggingData = true;
+                using (AnswerMessageBoxes(Keys.Enter))
+                    Click(view, "buttonSave");
+                Assert.False(rig.Receiver.WaitForCommand("$JASC,GPGGA,2", 300));
+                Assert.True(view.buttonSave_Enabled);
+
+                rig.Db.LoggingData = false;
+                Click(view, "buttonSaveDisconnect");
+                lock (rig.Receiver.Sync) Assert.Equal(2, rig.Receiver.Saved.Rate("PORTB", "GPGGA"));
+                Assert.False(conn.Stream.IsOpen);
+                Assert.Equal(FormDialogResult.Disconnect, view.FormDialogResult);
+                view.Close();
+            }
+        }
+
+        [Fact]
+        public void DisconnectWithoutSaveRestoresTheReceiversMessagesInFullMode()
+        {
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                rig.Db.runningInFullPocketMax = true;
+                conn.Configurator.SetupRequiredMessages(false);
+                lock (rig.Receiver.Sync) Assert.Equal(1, rig.Receiver.State.Rate("PORTA", "1"));
+                var view = new SaveSettingsControlView(conn);
+                view.Show();
+                Click(view, "buttonDisconnect");
+                lock (rig.Receiver.Sync)
+                {
+                    Assert.Equal(0, rig.Receiver.State.Rate("PORTA", "1"));
+                    Assert.Equal(1, rig.Receiver.State.Rate("PORTA", "GPGGA"));
+                }
+                Assert.False(rig.Receiver.ReceivedLines().Contains("$JSAVE"));
+                Assert.False(conn.Stream.IsOpen);
+                Assert.Equal(FormDialogResult.Disconnect, view.FormDialogResult);
+                view.Close();
+            }
+        }
+
+        [Fact]
+        public void CancelSendsNothingAndSwapAppsSwitchesTheReceiversApplication()
+        {
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                int sent = rig.Receiver.ReceivedLines().Length;
+                var view = new SaveSettingsControlView(conn);
+                view.Show();
+                Click(view, "buttonCancel");
+                Assert.Equal(FormDialogResult.Close, view.FormDialogResult);
+                Rig.WaitFor(() => false, 200);
+                Assert.Equal(sent, rig.Receiver.ReceivedLines().Length);
+                view.Close();
+
+                view = new SaveSettingsControlView(conn);
+                view.Show();
+                Click(view, "buttonSwapApps");
+                lock (rig.Receiver.Sync) Assert.Equal("RTKBAS", rig.Receiver.State.InUseApp);
+                Assert.Equal(FormDialogResult.Disconnect, view.FormDialogResult);
+                view.Close();
+            }
+        }
+
+        [Fact]
+        public void AProfileWrittenFromTheSettingsLoadsBackOnAnotherReceiver()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            using (var rig = new Rig())
+            {
+                Launch(rig);
+                rig.Db.DataRxConfig.MaskAngle = "12";
+                rig.Db.DataConfigPortA.sGSARate = "5 Hz";
+                rig.Db.DataConfigPortB.sGGARate = "2 Hz";
+                rig.Db.WriteOutConfigToFile(file);
+            }
+            System.IO.File.WriteAllText(file, "; written by the save dialog\r\n" + System.IO.File.ReadAllText(file) + "WAIT,1S\r\n");
+            Console.WriteLine(System.IO.File.ReadAllText(file));
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                var view = new LoadConfigControlView(conn);
+                view.Start(file);
+                view.Show();
+                Assert.True(Rig.WaitFor(() => view.buttonClose_Enabled, 60000));
+                lock (rig.Receiver.Sync)
+                {
+                    RxState s = rig.Receiver.State;
+                    Assert.Equal("12", s.Settings["JMASK"]);
+                    Assert.Equal(5, s.Rate("PORTA", "GPGSA"));
+                    Assert.Equal(2, s.Rate("PORTB", "GPGGA"));
+                }
+                Assert.Contains("$JMASK,12\r\n", view.textBoxFileData_Text);
+                Assert.Contains("Waiting 1 seconds...", view.textBoxFileData_Text);
+                Assert.DoesNotContain("written by", view.textBoxFileData_Text);
+                Assert.Equal(12, rig.Db.DataRxConfig.iMaskAngle);
+                Click(view, "buttonDisconnectClose");
+                Assert.False(conn.Stream.IsOpen);
+                Assert.Equal(FormDialogResult.Disconnect, view.FormDialogResult);
+                view.Close();
+            }
+            System.IO.File.Delete(file);
+        }
     }
 }
