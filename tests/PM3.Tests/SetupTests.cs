@@ -374,5 +374,59 @@ namespace PM3.Tests
             }
             System.IO.File.Delete(file);
         }
+
+        [Fact]
+        public void TerminalSendsCommandsAndHotKeysShowsRepliesAndKeepsTheHotKeys()
+        {
+            HotKeyRegistryHandler keys = HotKeyRegistryHandler.Instance;
+            string oldName = keys.HotKeyName1Lvl1, oldValue = keys.HotKeyValue1Lvl1;
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                var view = new TerminalControlView(conn);
+                ITerminalControlView v = view;
+                try
+                {
+                    using (Host(view))
+                    {
+                        v.comboBoxTerminalCommands_Text = "$JBUZZER";
+                        Click(view, "buttonCommandSend");
+                        Assert.True(Rig.WaitFor(() => v.textBoxTerminal_Text.Contains("$>JBUZZER,ON"), 3000));
+
+                        v.textBoxName1Lvl1_Text = "Mask";
+                        v.textBoxValue1Lvl1_Text = "$JMASK";
+                        Assert.Equal("Mask", v.button1Lvl1_Text);
+                        Click(view, "button1Lvl1");
+                        Assert.True(Rig.WaitFor(() => v.textBoxTerminal_Text.Contains("$>JMASK,5"), 3000));
+
+                        Click(view, "buttonTerminalPause");
+                        Assert.True(rig.Db.PauseTerminal);
+                        v.comboBoxTerminalCommands_Text = "$JUTCOFFSET";
+                        Click(view, "buttonCommandSend");
+                        Assert.True(rig.Receiver.WaitForCommand("$JUTCOFFSET", 1000));
+                        Assert.False(Rig.WaitFor(() => v.textBoxTerminal_Text.Contains("$>JUTCOFFSET"), 1500));
+                        Click(view, "buttonTerminalPause");
+                        Assert.True(Rig.WaitFor(() => v.textBoxTerminal_Text.Contains("$>JUTCOFFSET,0"), 3000));
+
+                        bool verbose = rig.Db.VerboseTerminalEnabled;
+                        Click(view, "checkBoxVerboseTerminalEnabled");
+                        Assert.Equal(!verbose, rig.Db.VerboseTerminalEnabled);
+                        Click(view, "checkBoxJShowUpdateEnabled");
+                        Assert.False(rig.Db.JshowMessagesUpdateEnabled);
+                    }
+                    Assert.Equal("Mask", keys.HotKeyName1Lvl1);
+                    ITerminalControlView again = new TerminalControlView(conn);
+                    Assert.Equal("Mask", again.textBoxName1Lvl1_Text);
+                    Assert.Equal("$JMASK", again.textBoxValue1Lvl1_Text);
+                    ((Control)again).Dispose();
+                }
+                finally
+                {
+                    keys.HotKeyName1Lvl1 = oldName;
+                    keys.HotKeyValue1Lvl1 = oldValue;
+                    rig.Db.PauseTerminal = false;
+                }
+            }
+        }
     }
 }
