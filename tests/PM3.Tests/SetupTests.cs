@@ -101,8 +101,9 @@ namespace PM3.Tests
                         Assert.Equal(2, s.Rate("PORTB", "GPGGA"));
                         Assert.Equal(57600, s.Baud["PORTC"]);
                         Assert.Equal(1, s.Rate("PORTU", "1"));
-                        Assert.Equal(rig.Receiver.State.Rate("PORTA", "GPGSA"), rig.Receiver.Saved.Rate("PORTA", "GPGSA"));
+                        Assert.Equal(5, rig.Receiver.Saved.Rate("PORTA", "GPGSA"));
                     }
+                    Assert.False(rig.Receiver.WaitForCommand("$JBAUD,19200,PORTB", 0));
                     Assert.True(Rig.WaitFor(() => Current(a.propertiesControlView1_Rows, "GSA") == "5 Hz", 3000));
                     Assert.Equal("2 Hz", Current(b.propertiesControlView1_Rows, "GGA"));
 
@@ -130,11 +131,11 @@ namespace PM3.Tests
                 var about = new S320AboutControlView(conn);
                 using (Host(bt1)) using (Host(bt2)) using (Host(about))
                 {
-                    Console.WriteLine(string.Join("|", about.propertiesControlView1_Rows.Select(r => r.Name + "=" + r.Items[1].Text)));
+                    Assert.Equal("YES", Current(about.propertiesControlView1_Rows, "GSM"));
                     Change(bt1.propertiesControlView1_Rows, "GGA", "1 Hz");
                     Change(bt2.propertiesControlView1_Rows, "BaudRate", "115200");
                     Save(conn);
-                    Console.WriteLine(string.Join("\n", rig.Receiver.ReceivedLines()));
+                    Assert.True(rig.Receiver.WaitForCommand("$JRELAY,PORTC,$JBAUD,115200,BT2", 0));
                     lock (rig.Receiver.Sync)
                     {
                         Assert.Equal(1, rig.Receiver.State.Rate("BT1", "GPGGA"));
@@ -304,7 +305,7 @@ namespace PM3.Tests
                     Assert.Equal(0, rig.Receiver.State.Rate("PORTA", "1"));
                     Assert.Equal(1, rig.Receiver.State.Rate("PORTA", "GPGGA"));
                 }
-                Assert.False(rig.Receiver.ReceivedLines().Contains("$JSAVE"));
+                Assert.DoesNotContain("$JSAVE", rig.Receiver.ReceivedLines());
                 Assert.False(conn.Stream.IsOpen);
                 Assert.Equal(FormDialogResult.Disconnect, view.FormDialogResult);
                 view.Close();
@@ -348,7 +349,6 @@ namespace PM3.Tests
                 rig.Db.WriteOutConfigToFile(file);
             }
             System.IO.File.WriteAllText(file, "; written by the save dialog\r\n" + System.IO.File.ReadAllText(file) + "WAIT,1S\r\n");
-            Console.WriteLine(System.IO.File.ReadAllText(file));
             using (var rig = new Rig())
             {
                 SerialConnection conn = Launch(rig);
@@ -427,6 +427,75 @@ namespace PM3.Tests
                     rig.Db.PauseTerminal = false;
                 }
             }
+        }
+
+        [Fact]
+        public void LoggingWritesThePresetsMessagesAndTheReceiverConfigToTheFile()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                var view = new LogMessagesControlView(conn);
+                ILogMessagesControlView v = view;
+                using (Host(view))
+                {
+                    v.textBoxLogFilename_Text = file;
+                    v.comboBoxSettings_SelectedIndex = 1;
+                    Click(view, "buttonApply");
+                    Assert.Equal("1 Hz", rig.Db.LogMessagesConfig.sBin1Rate);
+                    Click(view, "buttonLogMessages");
+                    Assert.Equal("Stop", v.buttonLogMessages_Text);
+                    Assert.True(rig.Db.LoggingData);
+                    lock (rig.Receiver.Sync) Assert.Equal(1, rig.Receiver.State.Rate("PORTA", "1"));
+                    Assert.True(Rig.WaitFor(() => v.labelLogFileInfo_Text.StartsWith("00:02 - ") && !v.labelLogFileInfo_Text.Contains(" 0.00 KB"), 6000), v.labelLogFileInfo_Text);
+                    Click(view, "buttonLogMessages");
+                    Assert.Equal("Start", v.buttonLogMessages_Text);
+                    Assert.False(rig.Db.LoggingData);
+                    lock (rig.Receiver.Sync) Assert.Equal(0, rig.Receiver.State.Rate("PORTA", "1"));
+                }
+            }
+            string text = System.Text.Encoding.GetEncoding(1252).GetString(System.IO.File.ReadAllBytes(file));
+            System.IO.File.Delete(file);
+            Assert.Contains("$>JSHOW,", text);
+            Assert.Contains("<DateTime>", text);
+            Assert.Contains("$BIN", text);
+            Assert.Contains("$GPGSA,", text);
+            Assert.DoesNotContain("$GPGGA,", text);
+        }
+
+        [Fact]
+        public void AutomaticFilesNumberTheLogAndEachSplitStartsTheNextFile()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pm3log" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                var view = new LogMessagesControlView(conn);
+                ILogMessagesControlView v = view;
+                using (Host(view))
+                {
+                    v.textBoxLogFilename_Text = System.IO.Path.Combine(dir, "log.bin");
+                    v.comboBoxSettings_SelectedIndex = 1;
+                    Click(view, "buttonApply");
+                    v.comboBoxAutomaticFiles_SelectedIndex = 1;
+                    Click(view, "buttonLogMessages");
+                    Assert.Equal(System.IO.Path.Combine(dir, "log1.bin"), v.textBoxLogFilename_Text);
+                    Rig.WaitFor(() => false, 1500);
+
+                    // the split timer's tick, as it comes after the chosen interval
+                    var presenter = ((MulticastDelegate)Field<Delegate>(view, "buttonLogMessagesClick")).Target;
+                    presenter.GetType().GetMethod("timerAutoFiles_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(presenter, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(System.IO.Path.Combine(dir, "log2.bin"), v.textBoxLogFilename_Text);
+                    Assert.True(rig.Db.LoggingData);
+                    Rig.WaitFor(() => false, 1500);
+                    Click(view, "buttonLogMessages");
+                }
+            }
+            Assert.True(new System.IO.FileInfo(System.IO.Path.Combine(dir, "log1.bin")).Length > 0);
+            Assert.True(new System.IO.FileInfo(System.IO.Path.Combine(dir, "log2.bin")).Length > 0);
+            System.IO.Directory.Delete(dir, true);
         }
     }
 }
