@@ -215,7 +215,7 @@ namespace ReceiverStub
                 "JATT,EXACT", "NO", "JATT,NMEAHE", "0", "JATT,HTAU", "0.50", "JATT,HRTAU", "2.00", "JATT,PTAU", "0.50",
                 "JATT,COGTAU", "0.00", "JATT,SPDTAU", "0.00", "JATT,HBIAS", "0.000", "JATT,PBIAS", "0.000",
                 "JWCONFIG,12", "0", "JQUERYMODE", "NMEA", "JN2KSETUP,MCODE", "0", "JN2KSETUP,PCODE", "0b",
-                "JN2KSETUP,MODEL", "STUB", "JN2KSETUP,VERSION", "1.00",
+                "JN2KSETUP,MODEL", "STUB", "JN2KSETUP,VERSION", "1.00", "JN2KSETUP,MSGMAP", "0", "GPMSK", "313.0,A,100,A",
                 "JBUZZER", "ON", "JUTCOFFSET", "0", "JTILT,CONFIG", "0.00,0.00", "JTILT,CALIBRATE", "0.00,0.00",
                 "JBLUETOOTH,NAME", "RX-STUB", "JBLUETOOTH,PIN", "1234", "JBLUETOOTH,MAC", "00:11:22:33:44:55",
                 "JRADIO,VERSION", "1.00", "JRADIO,POWER", "24", "JRADIO,FREQUENCY", "450.000,12.5", "JRADIO,MODES", "GMSK,4FSK",
@@ -385,6 +385,10 @@ namespace ReceiverStub
                     State = a1 == "BOOT" ? Saved.Clone() : Defaults();
                     if (a1 != "BOOT") Saved = State.Clone();
                     return;
+                case "GPMSK":                                      // beacon tune: freq,A|M|D,rate,A|M|D; auto/database keep the frequency
+                    string[] b = s.Settings["GPMSK"].Split(',');
+                    if (f.Length > 4) s.Settings["GPMSK"] = (f[1].Length > 0 ? f[1] : b[0]) + "," + f[2] + "," + (f[3].Length > 0 ? f[3] : b[2]) + "," + f[4];
+                    return;
                 case "JGEO": Geo(s, outp); return;
                 case "JOMS":
                     if (s.DiffSource == "LBAND") outp.Add("$>JOMS,1," + o.Serial + ",HP,0,01/01/2020,01/01/3000,0,0,0,1.0.0");
@@ -505,7 +509,13 @@ namespace ReceiverStub
                 }
             }
             else if (s.DiffSource == "LBAND")
-                outp.Add("$>JGEO,Sent=1557.8450,Used=1557.8450,Baud=1200,Lon=-98,Elev=36.00,Az=18.84");
+            {
+                // Manual tune sets $JFREQ,<kHz>,<baud>; $JFREQ,0 goes back to auto (the beam's own frequency).
+                string[] fr = s.Settings["JFREQ"].Split(',');
+                double khz = double.Parse(fr[0], IC);
+                string mhz = khz == 0 ? "1557.8450" : (khz > 10000 ? khz / 1000 : khz).ToString("0.0000", IC);
+                outp.Add("$>JGEO,Sent=" + mhz + ",Used=" + mhz + ",Baud=" + (khz == 0 || fr.Length < 2 ? "1200" : fr[1]) + ",Lon=-98,Elev=36.00,Az=18.84");
+            }
         }
 
         void Rtk(RxState s, string[] f, List<string> outp)
@@ -647,7 +657,7 @@ namespace ReceiverStub
 
         string Beacon()
         {
-            return "PCSI,CS0,B1.00," + (Options.Serial % 100000) + ",313.0,A,100,A,25,18,100,0,301,0,N,40";
+            return "PCSI,CS0,B1.00," + (Options.Serial % 100000) + "," + State.Settings["GPMSK"] + ",25,18,100,0,301,0,N,40";
         }
 
         static string Nmea(string body)

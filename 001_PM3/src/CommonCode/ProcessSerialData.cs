@@ -1223,7 +1223,7 @@ namespace CommonCode
                                     $>JGEO,Sent=19.9,Used=19.9,Boud=1200,Lon=-97.89,Elev= 36.00,Az= 18.84,
                     */
                     float theFrequency = float.Parse(sa[1].Substring(sa[1].IndexOf('=') + 1));
-                    if (theFrequency == 1575.42)
+                    if (theFrequency == 1575.42f)
                     {
                         string[] prn1 = (sa[3].Split("=".ToCharArray()));
                         int prnIndex = Int32.Parse(prn1[1], cr.defaultNFI);
