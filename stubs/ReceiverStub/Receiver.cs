@@ -564,7 +564,7 @@ namespace ReceiverStub
             x.T = (x.Utc - started).TotalSeconds;
             TimeSpan g = x.Utc.AddSeconds(18) - new DateTime(1980, 1, 6, 0, 0, 0, DateTimeKind.Utc);
             x.Week = (int)(g.TotalDays / 7);
-            x.Tow = g.TotalSeconds - x.Week * 604800.0;
+            x.Tow = Math.Round(g.TotalSeconds - x.Week * 604800.0, 1);        // epochs on tenths: 1 Hz messages fall on whole seconds
             x.Lat = Options.Lat + 2e-6 * Math.Sin(x.T / 20);
             x.Lon = Options.Lon + 2e-6 * Math.Cos(x.T / 20);
             x.Height = Options.Height + 0.3f * (float)Math.Sin(x.T / 15);
@@ -588,6 +588,7 @@ namespace ReceiverStub
         void StreamLoop()
         {
             long tick = 0;
+            Thread.Sleep(1000 - DateTime.UtcNow.Millisecond);                  // ticks start on a whole second
             var clock = System.Diagnostics.Stopwatch.StartNew();
             while (running)
             {

@@ -44,6 +44,7 @@ namespace PM3.Tests
             rig = new Rig(options);
             rig.Connect();
             db.runningInFullPocketMax = true;
+            db.StoreOriginalReceiverConfig();                  // as the connection dialog does
             rig.Connection.Configurator.SetupRequiredMessages(false);
             Assert.True(Rig.WaitFor(() => db.GNSSSatellitesUsed > 0));
             return rig.Connection;
@@ -126,6 +127,182 @@ namespace PM3.Tests
             Assert.True(Sent("$JWCONFIG,12,1"));
             Assert.False(db.bUsingMasterAntenna);
             Assert.True(Rig.WaitFor(() => rig.Receiver.State.Settings["JWCONFIG,12"] == "1"));
+        }
+
+        [Fact]
+        public void PrecisionScreenShowsDopsAndGstErrorsInTheChosenUnitAndProbability()
+        {
+            var view = Show(new PrecisionControlView());
+            Start(new ReceiverOptions());
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxPrecisionHDOP") == "0.90" && Text(view, "textBoxErrorEllipseA") == "0.80"));
+            Assert.Equal("1.80", Text(view, "textBoxPrecisionPDOP"));
+            Assert.Equal("1.50", Text(view, "textBoxPrecisionVDOP"));
+            double lat = Num(Text(view, "textBoxNorthingPrecision"));
+            Assert.True(lat > 0);
+
+            Find<ComboBox>(view, "comboBoxPrecisionUnits").SelectedIndex = 1;             // ft
+            Assert.Equal(1, reg.HeightTypeIndex);
+            Assert.True(Rig.WaitFor(() => Math.Abs(Num(Text(view, "textBoxNorthingPrecision")) - lat * 3.28084) < 0.02));
+            Find<ComboBox>(view, "comboBoxPrecisionProbability").SelectedIndex = 2;       // 2 sigma
+            Assert.Equal(2, reg.PrecisionTypeIndex);
+            Assert.True(Rig.WaitFor(() => Num(Text(view, "textBoxNorthingPrecision")) > lat * 3.28084 * 1.5));
+        }
+
+        [Fact]
+        public void PlotScreenTakesASnapshotAsReferenceAndZoomsAndScrolls()
+        {
+            var view = Show(new PlotControlView());
+            Start(new ReceiverOptions { Lat = 51.5, Lon = -114.25 });
+            Assert.Equal("Not set", Text(view, "textBoxPlotReferenceLatitude"));
+            Find<Button>(view, "buttonSnapshot").PerformClick();
+            Assert.StartsWith("51 30 00", Text(view, "textBoxPlotReferenceLatitude"));
+            Assert.True(db.ReferenceSet);
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxPlotNorthingError") != "0.000" || Text(view, "textBoxPlotEastingError") != "0.000"));
+
+            Find<TextBox>(view, "textBoxPlotReferenceAltitude").Text = "990.000";
+            Find<Button>(view, "buttonUseThisPoint").PerformClick();
+            Assert.Equal(990.0, db.fReferenceHeight, 3);
+            Assert.True(Rig.WaitFor(() => Math.Abs(Num(Text(view, "textBoxPlotAltitudeError")) - 10) < 1));
+
+            Find<Button>(view, "buttonZoomOut").PerformClick();
+            Find<Button>(view, "buttonXLeft").PerformClick();
+            Assert.True(Rig.WaitFor(() => Text(view, "labelPlotUpperScale") == "4.00" && Text(view, "labelPlotScaleX5") == "1000"));
+        }
+
+        [Fact]
+        public void HeadingScreensShowAttitudeAndTheVectorSettings()
+        {
+            var conn = Start(new ReceiverOptions { Engine = "SX2A", InUseApp = "HEADING", OtherApp = "WAAS" });
+            var view = Show(new HeadingStatusControlView());
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxHeading") != "" && Math.Abs(Num(Text(view, "textBoxHeading")) - 90) <= 10.5));
+            Assert.InRange(Num(Text(view, "textBoxPitch")), -1.6, 1.6);
+            Assert.InRange(Num(Text(view, "textBoxROT")), -7, 7);
+            Assert.InRange(Num(Text(view, "textBoxHeave")), -0.31, 0.31);
+
+            var setup = new HeadingSetupControlView();
+            form.Controls.Add(setup);
+            Application.DoEvents();
+            var rows = Find<ListView>(setup, "listView1").Items.Cast<ListViewItem>().ToDictionary(i => i.SubItems[0].Text, i => i.SubItems[1].Text);
+            Assert.Equal("YES", rows["Gyro Aiding"]);
+            Assert.Equal("NO", rows["Negative Tilt"]);
+            Assert.Equal("0.50", rows["Heading Tau"]);
+            Assert.Equal("2.00", rows["Heading Rate Tau"]);
+        }
+
+        [Fact]
+        public void BeaconScreensShowTheCs0StatusAndTuneWithGpmsk()
+        {
+            var conn = Start(new ReceiverOptions { Diff = "BEACON" });
+            var status = Show(new BeaconStatusControlView());
+            Assert.True(Rig.WaitFor(() => status.verticalProgressBar1_Value1 == 25 && Row(status, "Station ID") == "301"));
+            Assert.Equal(18, status.verticalProgressBar2_Value1);
+            Assert.Equal("313", Row(status, "Beacon Frequency"));
+            Assert.Equal("AUTO", Row(status, "Tune Mode"));
+
+            var tune = new BeaconTuneControlView(conn);
+            form.Controls.Add(tune);
+            Application.DoEvents();
+            var freq = Find<ComboBox>(tune, "comboBoxManualFreq");
+            var msk = Find<ComboBox>(tune, "comboBoxManualMSK");
+            freq.SelectedIndex = 1;
+            msk.SelectedIndex = 1;
+            Find<Button>(tune, "buttonManualTune").PerformClick();
+            Assert.True(Sent("$GPMSK," + freq.Text + ",M," + msk.Text + ",M"));
+            Assert.True(Rig.WaitFor(() => Num(Row(status, "Beacon Frequency")) == Num(freq.Text) && Row(status, "Tune Mode") == "MANUAL"));
+
+            Find<Button>(tune, "buttonAutomaticTune").PerformClick();
+            Assert.True(Sent("$GPMSK,,A,,A"));
+            Find<Button>(tune, "buttonTuneDatabase").PerformClick();
+            Assert.True(Sent("$GPMSK,,D,,D"));
+
+            Find<ComboBox>(tune, "comboBoxRegion").SelectedIndex = 0;
+            Find<ComboBox>(tune, "comboBoxCountry").SelectedIndex = 0;
+            Find<ComboBox>(tune, "comboBoxStation").SelectedIndex = 0;
+            Find<Button>(tune, "buttonTuneName").PerformClick();
+            Assert.True(Rig.WaitFor(() => rig.Receiver.ReceivedLines().Any(l => l.StartsWith("$GPMSK,") && l.EndsWith(",0"))));
+        }
+
+        [Fact]
+        public void LBandScreenShowsTheBeamAndTunesManuallyAndAutomatically()
+        {
+            var view = Show(new LBand_Atlas(Start(new ReceiverOptions { Engine = "DF3", InUseApp = "LBAND", OtherApp = "RTKBAS", Subscription = 0x460, Diff = "LBAND" })));
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxFreqUsed").StartsWith("1557.8450") && Text(view, "textBoxLongitude") == "-98"));
+            Assert.Equal("36", Text(view, "textBoxElevation"));
+            Assert.Equal("LBAND ", Text(view, "textBoxSubscription"));
+
+            Find<ComboBox>(view, "comboBoxManualFreq").Text = "1545.5300";
+            Find<ComboBox>(view, "comboBoxManualDatarate").Text = "600";
+            Find<Button>(view, "buttonManualTune").PerformClick();
+            Assert.True(Sent("$JFREQ,1545530.0,600"));
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxFreqUsed").StartsWith("1545.5300") && Text(view, "textBoxDataRate") == "600"));
+
+            Find<Button>(view, "buttonAutoTune").PerformClick();
+            Assert.True(Sent("$JFREQ,0"));
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxFreqUsed").StartsWith("1557.8450")));
+        }
+
+        [Fact]
+        public void SbasScreenShowsTheSbasPrnsAndSwitchesManualAndAuto()
+        {
+            var view = Show(new SBASControlView(Start(new ReceiverOptions())));
+            Assert.True(Sent("$JGEO,ALL"));
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxPRN1") == "135" && Text(view, "textBoxPRN1_Lon") == "-133"));
+            Assert.Equal("138", Text(view, "textBoxPRN2"));
+            Assert.Equal("-107", Text(view, "textBoxPRN2_Lon"));
+            Assert.Equal("30", Text(view, "textBoxPRN1_Ele"));
+            Assert.True(Rig.WaitFor(() => Find<RadioButton>(view, "radioButtonSBASAutoMode").Checked));
+
+            Find<RadioButton>(view, "radioButtonSBASPRNManual").Checked = true;
+            Assert.True(Sent("$JWAASPRN,135,138"));
+            Find<RadioButton>(view, "radioButtonSBASAutoMode").Checked = true;
+            Assert.True(Sent("$JWAASPRN,AUTO"));
+        }
+
+        [Fact]
+        public void RtkScreenShowsTheDistanceToBaseFromJrtk18()
+        {
+            var view = Show(new RTKControlView(Start(new ReceiverOptions { Engine = "DF3", InUseApp = "ROVER", OtherApp = "RTKBAS", Subscription = 0x6C, Diff = "RTK" })));
+            Assert.True(Sent("$JRTK,18", 7000));
+            Assert.True(Rig.WaitFor(() => Text(view, "textBoxDistanceToBase") != "" && Num(Text(view, "textBoxDistanceToBase")) > 0));
+            Assert.InRange(Num(Text(view, "textBoxDistanceToBase")), 0.0, 1.0);
+        }
+
+        [Fact]
+        public void EDiffScreenReadsTheReferenceAndSendsInitAndRecalibrate()
+        {
+            var view = Show(new EDiffSetupControlView(Start(new ReceiverOptions { Diff = "AUTODIFF" })));
+            Assert.StartsWith("51.0000", Text(view, "textBoxLat"));
+            Assert.True(Sent("$JRAD,1"));
+            Assert.True(Rig.WaitFor(() => db.edifStatus == "Reference Position Missing"));
+
+            Find<Button>(view, "buttonMRUCPInitialize").PerformClick();
+            Assert.True(Sent("$JRAD,1,P"));
+            Assert.Equal("Initializing with current position...", Text(view, "labelStatusInformation"));
+            Assert.True(Rig.WaitFor(() => Text(view, "labelStatusInformation") == "Reference set.", 7000));
+
+            Find<Button>(view, "buttonMRUCPRecalibrate").PerformClick();
+            Assert.True(Sent("$JRAD,2"));
+            Find<Button>(view, "buttonSRInitialize").PerformClick();
+            Assert.True(Sent("$JRAD,3"));
+        }
+
+        [Fact]
+        public void CanMessageMapCheckBoxesSetTheMapThatSaveSends()
+        {
+            var conn = Start(new ReceiverOptions { ControlVersion = "VR1010_1.00" });
+            Assert.True(db.bIsCANreceiver);
+            var view = Show(new SetupPortCAN(conn));
+            Assert.True(Find<CheckBox>(view, "checkBox2FFC8").Visible);
+            Find<CheckBox>(view, "checkBox2FFC8").Checked = true;
+            Find<CheckBox>(view, "checkBox1F805").Checked = true;
+            Assert.Equal(0x40004, db.iNewN2KMessageControl);
+            Assert.Equal("Original MsgMap 0x0 New MsgMap 0x40004", Text(view, "labelMsgMap"));
+            Find<CheckBox>(view, "checkBox1F805").Checked = false;
+            Assert.Equal(0x40000, db.iNewN2KMessageControl);
+
+            conn.Configurator.WriteOutReceiverConfig();
+            Assert.True(Sent("$JN2KSETUP,MSGMAP,40000"));
+            Assert.True(Rig.WaitFor(() => rig.Receiver.State.Settings["JN2KSETUP,MSGMAP"] == "40000"));
         }
     }
 }
