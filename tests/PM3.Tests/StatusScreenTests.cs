@@ -162,7 +162,7 @@ namespace PM3.Tests
             Find<TextBox>(view, "textBoxPlotReferenceAltitude").Text = "990.000";
             Find<Button>(view, "buttonUseThisPoint").PerformClick();
             Assert.Equal(990.0, db.fReferenceHeight, 3);
-            Assert.True(Rig.WaitFor(() => Math.Abs(Num(Text(view, "textBoxPlotAltitudeError")) - 10) < 1));
+            Assert.True(Rig.WaitFor(() => Math.Abs(Num(Text(view, "textBoxPlotAltitudeError")) + 10) < 1));    // reference - current
 
             Find<Button>(view, "buttonZoomOut").PerformClick();
             Find<Button>(view, "buttonXLeft").PerformClick();
