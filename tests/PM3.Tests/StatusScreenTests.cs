@@ -304,5 +304,49 @@ namespace PM3.Tests
             Assert.True(Sent("$JN2KSETUP,MSGMAP,40000"));
             Assert.True(Rig.WaitFor(() => rig.Receiver.State.Settings["JN2KSETUP,MSGMAP"] == "40000"));
         }
+
+        private void Feed(string text)
+        {
+            var bytes = System.Text.Encoding.ASCII.GetBytes(text);
+            new ProcessSerialData().processor_NewSerialDataReceived(this, bytes, bytes.Length);
+        }
+
+        [Fact]
+        public void JgeoRepliesGoToTheSbasSlotOrTheLBandBeamByFrequency()
+        {
+            db.Initialize();
+            db.PRN[10] = 135;
+            Feed("$>JGEO,L1=1575.42,CH=0,PRN=135,Lon=-133,El=30.00,Az=200.00\r\n");
+            Assert.Equal(-133, db.iSBAS_PRN1_Lon);
+            Assert.NotEqual(-133, db.Omnistar_Longitude);
+
+            Feed("$>JGEO,Sent=1545.5300,Used=1545.5300,Baud=600,Lon=-98,Elev=36.00,Az=18.84\r\n");
+            Assert.Equal(-98, db.Omnistar_Longitude);
+            Assert.Equal(1545.53f, db.RxLBandFreq);
+            Assert.Equal(600, db.RxLBandBaud);
+        }
+
+        [Fact]
+        public void PositionFormatsFollowTheRegistryChoices()
+        {
+            db.Initialize();
+            db.runningInFullPocketMax = true;
+            var payload = new byte[52];
+            BitConverter.GetBytes(51.5125).CopyTo(payload, 12);
+            BitConverter.GetBytes(-114.25).CopyTo(payload, 20);
+            BitConverter.GetBytes(100f).CopyTo(payload, 28);
+            var packet = ProcessSerialDataTests.Bin(1, payload);
+            new ProcessSerialData().processor_NewSerialDataReceived(this, packet, packet.Length);
+
+            Assert.Equal("51 30 45.00000", db.sLatitude);
+            Assert.Equal("100.000", db.sHeight);
+            reg.DMSTypeIndex = 1;
+            Assert.Equal("51 30.750000", db.sLatitude);
+            reg.DMSTypeIndex = 2;
+            Assert.Equal("51.51250000", db.sLatitude);
+            Assert.StartsWith("-114.25", db.sLongitude);
+            reg.HeightTypeIndex = 1;
+            Assert.Equal("328.084", db.sHeight);
+        }
     }
 }
