@@ -62,6 +62,14 @@ namespace PM3
 			Draw(currentFrame);
 		}
 
+		// Under Mono drawing on a destroyed window does not throw, so the timer is stopped with the control
+		protected override void Dispose(bool disposing)
+		{
+			if (fTimer != null)
+				fTimer.Dispose();
+			base.Dispose(disposing);
+		}
+
 		public Bitmap Bitmap
 		{
 			get {return bitmap;}

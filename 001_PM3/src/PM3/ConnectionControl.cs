@@ -417,6 +417,7 @@ namespace PM3
 			this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
 			this.AutoScroll = true;
+			this.Menu = this.mainMenu1;
 			this.ClientSize = new System.Drawing.Size(240, 268);
 			this.ControlBox = false;
 			this.Controls.Add(this.buttonDemo);
@@ -429,7 +430,6 @@ namespace PM3
 			this.Controls.Add(this.panelTCPIPSettings);
 			this.Controls.Add(this.panelStatus);
 			this.Controls.Add(this.panelSerialSettings);
-			this.Menu = this.mainMenu1;
 			this.Name = "ConnectionControl";
 			this.Text = "PocketMax4";
 			this.panelSerialSettings.ResumeLayout(false);
