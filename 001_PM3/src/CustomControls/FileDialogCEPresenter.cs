@@ -61,16 +61,12 @@ namespace CustomControls
         private void GetDirectories(DirectoryInfo[] subDirs, TreeNode nodeToAddTo)
         {
             TreeNode node = new TreeNode();
-            DirectoryInfo[] subSubDir;
             foreach (DirectoryInfo subDir in subDirs)
             {
                 node = new TreeNode(subDir.Name);
                 node.Tag = subDir;
-                subSubDir = subDir.GetDirectories();
-                if (subSubDir.Length != 0)
-                {
-                    GetDirectories(subSubDir, node);
-                }
+                // One level only: BeforeExpand reads the next level when a node opens (a whole-tree
+                // walk from the root never ends on a Unix file system)
                 if (subDir.FullName == view.InitialDirectory)
                 {
                     initialDirectoryNode = node;
@@ -89,7 +85,9 @@ namespace CustomControls
             if (pdaFolder.Exists)
             {
 
-                node = new TreeNode(pdaFolder.Name);
+                // The root is named "\" as on the device (Mono names it "/"), so the paths built from
+                // FullPath below ("\\dir" -> "\dir") stay valid
+                node = new TreeNode(pdaFolder.Name.Replace("/", "\\"));
                 node.Tag = pdaFolder;
                 GetDirectories(pdaFolder.GetDirectories(), node);
                 view.treeView1_Nodes.Add(node);
