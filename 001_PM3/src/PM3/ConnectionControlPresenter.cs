@@ -36,6 +36,9 @@ namespace PM3
 
         void view_menuItemExitClick(object sender, EventArgs e)
         {
+            // Mono raises the main window's Closing on Application.Exit, which cancels it; the dialog then
+            // closes with its ExitApplication result and the main window ends the program
+            view.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             System.Windows.Forms.Application.Exit();
         }
 
