@@ -349,7 +349,7 @@ namespace PM3.Tests
                 web.Version = "0.0.0.0";
                 checker = Activator.CreateInstance(Checker, true);
                 Assert.False((bool)Checker.GetMethod("bXmlVersionUpdate").Invoke(checker, new object[] { "PM3", "0.0.0.0", true, false }));
-                Assert.Equal(2, web.Received.Count(r => r.Url.EndsWith(WebServer.ManifestPath)));
+                Assert.Equal(2, web.Received.Count(r => r.Url.EndsWith(WebServer.ManifestSuffix)));
 
                 Assert.True((bool)Checker.GetMethod("PostError").Invoke(null, new object[] { new InvalidOperationException("boom") }));
                 WebRequestRecord post = web.Received.Last();
