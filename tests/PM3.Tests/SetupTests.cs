@@ -337,6 +337,34 @@ namespace PM3.Tests
         }
 
         [Fact]
+        public void SaveConfigFileWritesTheProfileChosenInTheFileDialogAndDisconnects()
+        {
+            string name = "pm3-profile-" + Guid.NewGuid().ToString("N") + ".txt";
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name);
+            using (var rig = new Rig())
+            {
+                SerialConnection conn = Launch(rig);
+                rig.Db.DataRxConfig.MaskAngle = "12";
+                var view = new SaveSettingsControlView(conn);
+                view.Show();
+                MainWindowTests.WhenOpen<SaveFileDialogCEView>(fd =>
+                {
+                    string tmp = System.IO.Path.GetFileName(System.IO.Path.GetTempPath().TrimEnd('/'));
+                    fd.treeView1_SelectedNode = fd.treeView1_Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == tmp);
+                    fd.textBox1_Text = name;
+                    MainWindowTests.Click(MainWindowTests.Get(fd, "menuItem1"));
+                });
+                Click(view, "buttonSaveProfile");
+                Assert.Contains("$JMASK,12", System.IO.File.ReadAllText(file));
+                lock (rig.Receiver.Sync) Assert.Equal("12", rig.Receiver.Saved.Settings["JMASK"]);
+                Assert.False(conn.Stream.IsOpen);
+                Assert.Equal(FormDialogResult.Disconnect, view.FormDialogResult);
+                view.Close();
+            }
+            System.IO.File.Delete(file);
+        }
+
+        [Fact]
         public void AProfileWrittenFromTheSettingsLoadsBackOnAnotherReceiver()
         {
             string file = System.IO.Path.GetTempFileName();
