@@ -9,6 +9,7 @@ using CommonCode;
 using ReceiverStub;
 using WebStub;
 using Xunit;
+using static PM3.Tests.Rig;
 
 namespace PM3.Tests
 {
@@ -17,38 +18,6 @@ namespace PM3.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         readonly GPSDatabase db = GPSDatabase.Instance;
-
-        public static object Get(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, Any);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        /// <summary>Clicks a button, menu item or any control, as the user does.</summary>
-        public static void Click(object c)
-        {
-            if (c is Button) ((Button)c).PerformClick();
-            else if (c is MenuItem) ((MenuItem)c).PerformClick();
-            else typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>Runs the action inside the next modal loop once a form of type T is open (a timer ticks in any loop).</summary>
-        public static void WhenOpen<T>(Action<T> action) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                action(form);
-            };
-            timer.Start();
-        }
 
         /// <summary>Types IP and port into the connection dialog, connects and waits for the mode buttons.</summary>
         static void Connect(ConnectionControlView dlg, int port)

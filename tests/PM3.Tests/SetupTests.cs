@@ -16,7 +16,6 @@ namespace PM3.Tests
         static SerialConnection Launch(Rig rig)
         {
             SerialConnection conn = rig.Connect();
-            rig.Db.StoreOriginalReceiverConfig();
             rig.Db.runningInFullPocketMax = false;
             rig.Db.JshowMessagesUpdateEnabled = true;
             return conn;
@@ -36,22 +35,12 @@ namespace PM3.Tests
         /// <summary>Clicks a button of a layout that keeps it in a non-public field.</summary>
         static void Click(object view, string field)
         {
-            Click(Field<Control>(view, field));
+            Click((Control)Rig.Get(view, field));
         }
 
         static void Click(Control c)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
         }
 
         /// <summary>Edits the Change column of a grid row as the grid's combo box does.</summary>
@@ -347,12 +336,12 @@ namespace PM3.Tests
                 rig.Db.DataRxConfig.MaskAngle = "12";
                 var view = new SaveSettingsControlView(conn);
                 view.Show();
-                MainWindowTests.WhenOpen<SaveFileDialogCEView>(fd =>
+                Rig.WhenOpen<SaveFileDialogCEView>(fd =>
                 {
                     string tmp = System.IO.Path.GetFileName(System.IO.Path.GetTempPath().TrimEnd('/'));
                     fd.treeView1_SelectedNode = fd.treeView1_Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == tmp);
                     fd.textBox1_Text = name;
-                    MainWindowTests.Click(MainWindowTests.Get(fd, "menuItem1"));
+                    Rig.Click(Rig.Get(fd, "menuItem1"));
                 });
                 Click(view, "buttonSaveProfile");
                 Assert.Contains("$JMASK,12", System.IO.File.ReadAllText(file));
@@ -513,7 +502,7 @@ namespace PM3.Tests
                     Rig.WaitFor(() => false, 1500);
 
                     // the split timer's tick, as it comes after the chosen interval
-                    var presenter = ((MulticastDelegate)Field<Delegate>(view, "buttonLogMessagesClick")).Target;
+                    var presenter = ((MulticastDelegate)Rig.Get(view, "buttonLogMessagesClick")).Target;
                     presenter.GetType().GetMethod("timerAutoFiles_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(presenter, new object[] { null, EventArgs.Empty });
                     Assert.Equal(System.IO.Path.Combine(dir, "log2.bin"), v.textBoxLogFilename_Text);
                     Assert.True(rig.Db.LoggingData);

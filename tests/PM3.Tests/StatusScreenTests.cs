@@ -44,7 +44,6 @@ namespace PM3.Tests
             rig = new Rig(options);
             rig.Connect();
             db.runningInFullPocketMax = true;
-            db.StoreOriginalReceiverConfig();                  // as the connection dialog does
             rig.Connection.Configurator.SetupRequiredMessages(false);
             Assert.True(Rig.WaitFor(() => db.GNSSSatellitesUsed > 0));
             return rig.Connection;
