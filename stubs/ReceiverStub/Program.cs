@@ -2,7 +2,7 @@
 //
 // mono ReceiverStub.exe --port 5017 [--engine SX2] [--apps WAAS,RTKBAS] [--sub 0] [--control <version>]
 //      [--diff WAAS] [--htype H328] [--thisport PORTA] [--decimals 7] [--serial 12345678]
-//      [--pos 51.0,-114.0,1000] [--verbose]
+//      [--pos 51.0,-114.0,1000] [--galileo] [--verbose]
 // --port 0 picks a free port; the port is printed as "listening on 127.0.0.1:<port>".
 // --sub is hex, as in the $JK reply. --apps is "<in use>,<other>".
 //
@@ -18,6 +18,7 @@
 //   heading with a port C device:     --engine DF3A --control HDG_1.00      (relayed $JQUERYMODE / $JN2KSETUP answered)
 //   S320 (relayed S320 queries):      --engine DF3 --apps RTKBAS,WAAS --sub 6C --diff RTK --control S320_1.00
 //   CAN types (bIsCANreceiver):       --control VR1010_1.00   (also MINI_VECTOR_1.00, VA320_1.00)
+//   Galileo (E1BC/E5A/E5B as included in $JSIGNAL, in $PSAT,RTKSTAT): --galileo
 using System;
 using System.Globalization;
 using System.Threading;
@@ -37,6 +38,7 @@ namespace ReceiverStub
                 {
                     string a = args[i];
                     if (a == "--verbose") { verbose = true; continue; }
+                    if (a == "--galileo") { o.Galileo = true; continue; }
                     string v = args[++i];
                     switch (a)
                     {

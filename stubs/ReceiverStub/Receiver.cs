@@ -28,6 +28,7 @@ namespace ReceiverStub
         public int Serial = 12345678;             // $JI
         public double Lat = 51.0, Lon = -114.0;   // start position
         public float Height = 1000f;
+        public bool Galileo = false;              // Galileo in use: its included $JSIGNAL signals go into $PSAT,RTKSTAT
     }
 
     /// <summary>Everything a query can show; $JSAVE keeps a copy, $JRESET goes back to defaults.</summary>
@@ -645,6 +646,7 @@ namespace ReceiverStub
                         var sig = new List<string> { "L1" };
                         if ((Options.Subscription & 32) != 0) sig.Add("L2");
                         if ((Options.Subscription & 64) != 0) sig.Add("G1");
+                        if (Options.Galileo) sig.AddRange(new[] { "E1BC", "E5A", "E5B" }.Where(g => s.Included["JSIGNAL"].Contains("GAL" + g)));
                         return Text("PSAT,RTKSTAT," + (diff ? "DIF," : "AUT,") + s.DiffType + ",0.9,( " + string.Join(",", sig) + " ),( "
                             + string.Join(",", sig.Select(g => "8")) + " ),( " + string.Join(",", sig.Select(g => diff ? "A" : "B")) + " )");
                     }

@@ -160,6 +160,11 @@ namespace PM3.Tests
                 Assert.True(Rig.WaitFor(() => dlg.labelStatusLine1_Text == "Connect Cancelled.", 3000), dlg.labelStatusLine1_Text);
                 Assert.Contains("IP address", dlg.labelStatusLine2_Text);
                 Assert.True(dlg.textBoxIP_Enabled);
+
+                Connect(dlg, rig.Receiver.Port);
+                Click(Get(dlg, "buttonSearch"));           // Cancel once the receiver is found
+                Assert.False(((Button)Get(dlg, "buttonGoToPocketMAX")).Visible);
+                Assert.True(Rig.WaitFor(() => dlg.buttonSearch_Text == "Connect", 3000), dlg.buttonSearch_Text);
             }
         }
 

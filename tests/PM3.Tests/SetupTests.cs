@@ -81,6 +81,7 @@ namespace PM3.Tests
                     Change(b.propertiesControlView1_Rows, "GGA", "2 Hz");
                     Change(c.propertiesControlView1_Rows, "BaudRate", "57600");
                     Change(u.propertiesControlView1_Rows, "Bin1", "1 Hz");
+                    Change(u.propertiesControlView1_Rows, "BaudRate", "38400");
                     Save(conn);
                     lock (rig.Receiver.Sync)
                     {
@@ -95,6 +96,7 @@ namespace PM3.Tests
                     Assert.False(rig.Receiver.WaitForCommand("$JBAUD,19200,PORTB", 0));
                     Assert.True(Rig.WaitFor(() => Current(a.propertiesControlView1_Rows, "GSA") == "5 Hz", 3000));
                     Assert.Equal("2 Hz", Current(b.propertiesControlView1_Rows, "GGA"));
+                    Assert.Equal("38400", Current(u.propertiesControlView1_Rows, "BaudRate"));
 
                     Click(b, "buttonAllOff");
                     Assert.Equal("Off", b.propertiesControlView1_Rows.First(r => r.Name == "GGA").Items[2].Text);
@@ -131,6 +133,7 @@ namespace PM3.Tests
                         Assert.Equal(115200, rig.Receiver.State.Baud["BT2"]);
                     }
                     Assert.True(Rig.WaitFor(() => Current(bt1.propertiesControlView1_Rows, "GGA") == "1 Hz", 3000));
+                    Assert.Equal("115200", Current(bt2.propertiesControlView1_Rows, "BaudRate"));
                 }
             }
         }
@@ -165,6 +168,14 @@ namespace PM3.Tests
                     Change(rows, "GPSOnlyMode", "YES");
                     Click(view, "checkBoxCMR");
                     Click(view.CheckBoxList.First(c => c.Text == "GALE1BC"));
+
+                    // a PPS width out of range is refused when the edit box is left
+                    var grid = (PropertiesControlView)Rig.Get(view, "propertiesControlView1");
+                    ListViewItem pps = grid.listView1_Items[rows.IndexOf(rows.First(r => r.Name == "PPSWidth"))];
+                    pps.Selected = true;
+                    grid.textBox1_Text = "5000";
+                    pps.Selected = false;
+                    Assert.NotEqual("5000", rows.First(r => r.Name == "PPSWidth").Items[2].Text);
                     Save(conn);
                     lock (rig.Receiver.Sync)
                     {
@@ -496,13 +507,17 @@ namespace PM3.Tests
                     v.textBoxLogFilename_Text = System.IO.Path.Combine(dir, "log.bin");
                     v.comboBoxSettings_SelectedIndex = 1;
                     Click(view, "buttonApply");
-                    v.comboBoxAutomaticFiles_SelectedIndex = 1;
+                    var files = (ComboBox)Rig.Get(view, "comboBoxAutomaticFiles");
+                    Assert.True(files.Visible);
+                    Assert.True(((Panel)Rig.Get(view, "panel2")).Width >= ((Control)Rig.Get(view, "labelHEN_error")).Right);   // RINEX fields inside
+                    files.SelectedIndex = files.Items.IndexOf("5 min");
                     Click(view, "buttonLogMessages");
                     Assert.Equal(System.IO.Path.Combine(dir, "log1.bin"), v.textBoxLogFilename_Text);
+                    var presenter = ((MulticastDelegate)Rig.Get(view, "buttonLogMessagesClick")).Target;
+                    Assert.Equal(300000, ((Timer)Rig.Get(presenter, "timerAutoFiles")).Interval);
                     Rig.WaitFor(() => false, 1500);
 
                     // the split timer's tick, as it comes after the chosen interval
-                    var presenter = ((MulticastDelegate)Rig.Get(view, "buttonLogMessagesClick")).Target;
                     presenter.GetType().GetMethod("timerAutoFiles_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(presenter, new object[] { null, EventArgs.Empty });
                     Assert.Equal(System.IO.Path.Combine(dir, "log2.bin"), v.textBoxLogFilename_Text);
                     Assert.True(rig.Db.LoggingData);

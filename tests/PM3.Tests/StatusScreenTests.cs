@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CommonCode;
 using CustomControls;
@@ -105,6 +106,41 @@ namespace PM3.Tests
             Assert.True(Rig.WaitFor(() => Row(view, "Latitude").StartsWith("51.49999") || Row(view, "Latitude").StartsWith("51.50000")));
             Assert.InRange(Num(Row(view, "Height")), 3279.0, 3282.0);
             Assert.Equal("ft", Row(view, "Height", 2));
+
+            // Galileo tracked on E1BC alone lights the Galileo indicator
+            var resources = typeof(PositionControlView).Assembly.GetType("PM3.Properties.Resources").GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
+            var original = (System.Resources.ResourceManager)resources.GetValue(null);
+            resources.SetValue(null, new TaggedResources(original));
+            try
+            {
+                rig.Receiver.Options.Galileo = true;
+                rig.Receiver.Handle("$JSIGNAL,EXCLUDE,GALE5A,GALE5B");
+                Rig.WaitFor(() => false, 1500);
+                db.ResetSTATUpdateData();
+                Assert.True(Rig.WaitFor(() => db.bSystem_E1bc && !db.bSystem_E5a));
+                Assert.True(Rig.WaitFor(() => (string)Find<PictureBox>(view, "pictureBoxGALLED").Image.Tag == "green_indicator", 3000));
+            }
+            finally
+            {
+                resources.SetValue(null, original);
+            }
+        }
+
+        /// <summary>Names each image taken from the program's resources, as the indicator placeholders look alike.</summary>
+        private sealed class TaggedResources : System.Resources.ResourceManager
+        {
+            private readonly System.Resources.ResourceManager inner;
+
+            public TaggedResources(System.Resources.ResourceManager inner) { this.inner = inner; }
+
+            public override object GetObject(string name, CultureInfo culture)
+            {
+                object o = inner.GetObject(name, culture);
+                if (o is System.Drawing.Image) ((System.Drawing.Image)o).Tag = name;
+                return o;
+            }
+
+            public override string GetString(string name, CultureInfo culture) { return inner.GetString(name, culture); }
         }
 
         [Fact]
@@ -176,6 +212,7 @@ namespace PM3.Tests
             Assert.True(Rig.WaitFor(() => Text(view, "textBoxHeading") != "" && Math.Abs(Num(Text(view, "textBoxHeading")) - 90) <= 10.5));
             Assert.InRange(Num(Text(view, "textBoxPitch")), -1.6, 1.6);
             Assert.InRange(Num(Text(view, "textBoxROT")), -7, 7);
+            Assert.InRange(Find<TextBox>(view, "textBoxCOG").Top - Find<Label>(view, "labelCOG").Top, -5, 5);
             Assert.InRange(Num(Text(view, "textBoxHeave")), -0.31, 0.31);
 
             var setup = new HeadingSetupControlView();

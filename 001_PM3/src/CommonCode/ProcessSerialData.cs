@@ -720,6 +720,18 @@ namespace CommonCode
                                 {
                                     db.DataConfigPortC.iBaudRate = Int32.Parse(sa[2]);
                                 }
+                                else if (sa[3].StartsWith("PORTU"))
+                                {
+                                    db.DataConfigPortU.iBaudRate = Int32.Parse(sa[2]);
+                                }
+                                else if (sa[3].StartsWith("BT1"))
+                                {
+                                    db.DataConfigBT1.iBaudRate = Int32.Parse(sa[2]);
+                                }
+                                else if (sa[3].StartsWith("BT2"))
+                                {
+                                    db.DataConfigBT2.iBaudRate = Int32.Parse(sa[2]);
+                                }
                                 else if (sa[3].StartsWith("OTHER") && db.DataRxConfig.Thisport.StartsWith("PORTA"))
                                 {
                                     db.DataConfigPortB.iBaudRate = Int32.Parse(sa[2]);

@@ -225,7 +225,7 @@ namespace CustomControls
         // ListView.
         void view_TextBox1LostFocus(object sender, EventArgs e)
         {
-            if (view.Rows[EditRowIndex].Items[NameColumnIndex].Text == "PPS Width")
+            if (view.Rows[EditRowIndex].Items[NameColumnIndex].Text == "PPS Width(us)")
             {
                 try
                 {

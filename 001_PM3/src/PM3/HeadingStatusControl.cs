@@ -214,7 +214,7 @@ namespace PM3
             // textBoxROT
             // 
             this.textBoxROT.Font = new Font("Verdana", 8F, FontStyle.Regular);
-            this.textBoxROT.Location = new Point(93, 187);
+            this.textBoxROT.Location = new Point(93, 205);
             this.textBoxROT.Multiline = true;
             this.textBoxROT.Name = "textBoxROT";
             this.textBoxROT.Size = new Size(58, 19);
@@ -224,7 +224,7 @@ namespace PM3
             // textBoxCOG
             // 
             this.textBoxCOG.Font = new Font("Verdana", 8F, FontStyle.Regular);
-            this.textBoxCOG.Location = new Point(93, 205);
+            this.textBoxCOG.Location = new Point(93, 187);
             this.textBoxCOG.Multiline = true;
             this.textBoxCOG.Name = "textBoxCOG";
             this.textBoxCOG.Size = new Size(58, 19);

@@ -161,19 +161,33 @@ namespace PM3
 			this.panel2.Controls.Add(this.checkBoxAutoRinexConvert);
 			this.panel2.Location = new System.Drawing.Point(0, 20);
 			this.panel2.Name = "panel2";
-			this.panel2.Size = new System.Drawing.Size(227, 386);
+			this.panel2.Size = new System.Drawing.Size(365, 386);
 			//
 			// comboBoxAutomaticFiles
 			//
 			this.comboBoxAutomaticFiles.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Regular);
-			this.comboBoxAutomaticFiles.Items.Add("Raw Data");
-			this.comboBoxAutomaticFiles.Items.Add("Demo Log");
-			this.comboBoxAutomaticFiles.Items.Add("All Off");
-			this.comboBoxAutomaticFiles.Location = new System.Drawing.Point(143, 25);
+			this.comboBoxAutomaticFiles.Items.Add("Off");
+			this.comboBoxAutomaticFiles.Items.Add("1 day");
+			this.comboBoxAutomaticFiles.Items.Add("12 hours");
+			this.comboBoxAutomaticFiles.Items.Add("11 hours");
+			this.comboBoxAutomaticFiles.Items.Add("10 hours");
+			this.comboBoxAutomaticFiles.Items.Add("9 hours");
+			this.comboBoxAutomaticFiles.Items.Add("8 hours");
+			this.comboBoxAutomaticFiles.Items.Add("7 hours");
+			this.comboBoxAutomaticFiles.Items.Add("6 hours");
+			this.comboBoxAutomaticFiles.Items.Add("5 hours");
+			this.comboBoxAutomaticFiles.Items.Add("4 hours");
+			this.comboBoxAutomaticFiles.Items.Add("3 hours");
+			this.comboBoxAutomaticFiles.Items.Add("2 hours");
+			this.comboBoxAutomaticFiles.Items.Add("1 hour");
+			this.comboBoxAutomaticFiles.Items.Add("30 min");
+			this.comboBoxAutomaticFiles.Items.Add("15 min");
+			this.comboBoxAutomaticFiles.Items.Add("10 min");
+			this.comboBoxAutomaticFiles.Items.Add("5 min");
+			this.comboBoxAutomaticFiles.Location = new System.Drawing.Point(228, 25);
 			this.comboBoxAutomaticFiles.Name = "comboBoxAutomaticFiles";
 			this.comboBoxAutomaticFiles.Size = new System.Drawing.Size(132, 20);
 			this.comboBoxAutomaticFiles.TabIndex = 65;
-			this.comboBoxAutomaticFiles.Visible = false;
 			//
 			// progressBarRinexConversion
 			//

@@ -288,7 +288,7 @@ namespace PM3
                             b2 = true;
 
                     if (db.bSystem_E1bc)
-                        if (db.sGrade_E6.ToUpper() == "A" || db.sGrade_E6.ToUpper() == "B" || db.sGrade_E6.ToUpper() == "C")
+                        if (db.sGrade_E1bc.ToUpper() == "A" || db.sGrade_E1bc.ToUpper() == "B" || db.sGrade_E1bc.ToUpper() == "C")
                             b2 = true;
 
                     if (b2 == true)
