@@ -448,15 +448,7 @@ namespace PM3
                     view.labelStatusLine3_Text = "";
                     view.SerialConnection.Stream.Close();
                     stream_SearchCancelled(this, EventArgs.Empty);
-
-                    if (view.InvokeRequired)
-                    {
-                        view.Invoke(new InvokeDelegate(view.HideControlButtons), null);
-                    }
-                    else
-                    {
-                        view.HideControlButtons();
-                    }
+                    view.HideControlButtons();
                 }
             }
         }
