@@ -162,7 +162,7 @@ namespace CommonCode
                 }
                 else
                 {
-                    int temp = (Count + bufferIndex) - bufferSize;
+                    int temp = (Count + bufferIndex + 1) - bufferSize;
 
                     System.Buffer.BlockCopy(buffer, temp, buffer, 0, (bufferSize - temp));
 
