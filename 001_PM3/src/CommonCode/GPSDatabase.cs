@@ -29,6 +29,7 @@ namespace CommonCode
         public GeneralReceiverConfig DataRxConfig = new GeneralReceiverConfig();
         private string _myTerminalData = "";
         public string TemporaryLinkOutputData = "";
+        public readonly object LinkOutputLock = new object();
         private string _myLinkData = "";
         public PortDataConfig DataConfigPortA = new PortDataConfig();
         public PortDataConfig DataConfigPortB = new PortDataConfig();
@@ -522,6 +523,8 @@ namespace CommonCode
             int offset = 3;
             int tracked = 0;
             int sbasUsed = 0;
+            int gloTracked = 0;
+            int bdsTracked = 0;
             if (satCount >= this._myChannelGPS_SNRs.iSV.Length + this._myChannelGLO_SNRs.iSV.Length)
                 return;
             int gpsIndex = 0;
@@ -535,7 +538,7 @@ namespace CommonCode
                 int prn = (int)packet[offset];
                 if (prn < 33)
                 {
-                    if(gpsIndex > this._myChannelGPS_SNRs.iSV.Length)
+                    if(gpsIndex >= this._myChannelGPS_SNRs.iSV.Length)
                         return;
                     if(gpsIndex == 0)
                     {
@@ -559,7 +562,7 @@ namespace CommonCode
                     isGPS = false;
                     isGLO = true;
                     isBDS = false;
-                    if (gloIndex > this._myChannelGLO_SNRs.iSV.Length)
+                    if (gloIndex >= this._myChannelGLO_SNRs.iSV.Length)
                         return;
                     if(gloIndex == 0)
                     {
@@ -581,7 +584,7 @@ namespace CommonCode
                     isGPS = false;
                     isGLO = false;
                     isBDS = true;
-                    if (bdsIndex > this._myChannelBDS_SNRs.iSV.Length)
+                    if (bdsIndex >= this._myChannelBDS_SNRs.iSV.Length)
                         return;
                     if (bdsIndex == 0)
                     {
@@ -603,6 +606,7 @@ namespace CommonCode
                     offset += 12;
                     continue;
                 }
+                int trackedBefore = tracked;
                 if(isGPS)
                 {
                     this._myChannelGPS_SNRs.iElevation[gpsIndex] = (int)this.RAD2DEG((double)BitConverter.ToInt16(packet, offset + 1) / 10000.0);
@@ -728,25 +732,23 @@ namespace CommonCode
                     }
                     bdsIndex++;
                 }
+                if (isGLO)
+                {
+                    gloTracked += tracked - trackedBefore;
+                    tracked = trackedBefore;
+                }
+                else if (isBDS)
+                {
+                    bdsTracked += tracked - trackedBefore;
+                    tracked = trackedBefore;
+                }
                 offset += 12;
             }
-            if(isGPS)
-            {
-                this._myGPSTracked = tracked;
-                this.iSBASSatellitesTracked = sbasTracked;
-                this.iSBASSatellitesUsed = sbasUsed;
-            }
-            else if(isGLO)
-            {
-                this._myGLONASSTracked = tracked;
-            }
-            else
-            {
-                if (!isBDS)
-                    return;
-                this._myBeiDouTracked = tracked;
-
-            }
+            this._myGPSTracked = tracked;
+            this.iSBASSatellitesTracked = sbasTracked;
+            this.iSBASSatellitesUsed = sbasUsed;
+            this._myGLONASSTracked = gloTracked;
+            this._myBeiDouTracked = bdsTracked;
         }
 
         public void ParseBinary99(byte[] packet)
@@ -1248,7 +1250,7 @@ namespace CommonCode
 
             if (LinkOutput)
             {
-                lock (TemporaryLinkOutputData)
+                lock (LinkOutputLock)
                 {
                     TemporaryLinkOutputData += str;
                 }
@@ -1958,7 +1960,7 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
                 }
                 else
                 {
-                    return (_myfSigmaLon * conversionMultiplier).ToString("0.##");
+                    return (_myfSigmaLon * conversionMultiplier).ToString("0.###");
                 }
             }
         }
@@ -2224,10 +2226,10 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
                         double dm2 = (Math.Abs(_mydLatitude) - ((int)Math.Abs(_mydLatitude))) * 60.0;
                         double sm2 = (dm2 - (int)dm2) * 60.0;                        
                         dm2 = (int)dm2;
-                        return ((int)_mydLatitude).ToString() + " " + dm2.ToString("00") + " " + sm2.ToString("00.00000");
+                        return (_mydLatitude < 0 ? "-" : "") + ((int)Math.Abs(_mydLatitude)).ToString() + " " + dm2.ToString("00") + " " + sm2.ToString("00.00000");
                     case 1:
                         double m = (Math.Abs(_mydLatitude) - ((int)Math.Abs(_mydLatitude))) * 60.0;
-                        return ((int)_mydLatitude).ToString() + " " + m.ToString("00.000000");
+                        return (_mydLatitude < 0 ? "-" : "") + ((int)Math.Abs(_mydLatitude)).ToString() + " " + m.ToString("00.000000");
                     default:
                         return _mydLatitude.ToString("00.00000000");
 
@@ -2259,10 +2261,10 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
                         double dm2 = (Math.Abs(this._mydLongitude) - (int)Math.Abs(this._mydLongitude)) * 60.0;
                         double sm2 = (dm2 - (int)dm2) * 60.0;
                         dm2 = (int)dm2;
-                        return ((int)this._mydLongitude).ToString() + " " + dm2.ToString("00") + " " + sm2.ToString("00.00000");
+                        return (this._mydLongitude < 0 ? "-" : "") + ((int)Math.Abs(this._mydLongitude)).ToString() + " " + dm2.ToString("00") + " " + sm2.ToString("00.00000");
                     case 1:
                         double m = (Math.Abs(this._mydLongitude) - (int)Math.Abs(this._mydLongitude)) * 60.0;
-                        return ((int)this._mydLongitude).ToString() + " " + m.ToString("00.00000");
+                        return (this._mydLongitude < 0 ? "-" : "") + ((int)Math.Abs(this._mydLongitude)).ToString() + " " + m.ToString("00.00000");
                     default:
                         return this._mydLongitude.ToString("000.00000000");
                 }
@@ -3953,11 +3955,11 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
                         dm2 *= 60.0;
                         double sm2 = (dm2 - ((int)dm2)) * 60.0;
                         dm2 = (int)dm2;
-                        return ((int)this._myReferenceLatitude).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
+                        return (this._myReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(this._myReferenceLatitude)).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
                     case 1:
                         double m = System.Math.Abs((double)_myReferenceLatitude) - ((int)System.Math.Abs((double)_myReferenceLatitude));
                         m *= 60.0;
-                        return ((int)this._myReferenceLatitude).ToString() + " " + m.ToString("0#.######");
+                        return (this._myReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(this._myReferenceLatitude)).ToString() + " " + m.ToString("0#.######");
                     default:
                         return this._myReferenceLatitude.ToString("###.########");
                 }
@@ -4031,11 +4033,11 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
                         dm2 *= 60.0;
                         double sm2 = (dm2 - ((int)dm2)) * 60.0;
                         dm2 = (int)dm2;
-                        return ((int)this._myReferenceLongitude).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
+                        return (this._myReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(this._myReferenceLongitude)).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
                     case 1:
                         double m = System.Math.Abs((double)_myReferenceLongitude) - ((int)System.Math.Abs((double)_myReferenceLongitude));
                         m *= 60.0;
-                        return ((int)this._myReferenceLongitude).ToString() + " " + m.ToString("0#.######");
+                        return (this._myReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(this._myReferenceLongitude)).ToString() + " " + m.ToString("0#.######");
                     default:
                         return this._myReferenceLongitude.ToString("###.########");
 
@@ -4188,11 +4190,11 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
                         dm2 *= 60.0;
                         double sm2 = (dm2 - ((int)dm2)) * 60.0;
                         dm2 = (int)dm2;
-                        return ((int)this._myBaseReferenceLatitude).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
+                        return (this._myBaseReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(this._myBaseReferenceLatitude)).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
                     case 1:
                         double m = System.Math.Abs((double)_myBaseReferenceLatitude) - ((int)System.Math.Abs((double)_myBaseReferenceLatitude));
                         m *= 60.0;
-                        return ((int)this._myBaseReferenceLatitude).ToString() + " " + m.ToString("0#.######");
+                        return (this._myBaseReferenceLatitude < 0 ? "-" : "") + ((int)Math.Abs(this._myBaseReferenceLatitude)).ToString() + " " + m.ToString("0#.######");
                     default:
                         return this._myBaseReferenceLatitude.ToString("###.########");
                 }
@@ -4220,11 +4222,11 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
                         dm2 *= 60.0;
                         double sm2 = (dm2 - ((int)dm2)) * 60.0;
                         dm2 = (int)dm2;
-                        return ((int)this._myBaseReferenceLongitude).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
+                        return (this._myBaseReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(this._myBaseReferenceLongitude)).ToString() + " " + dm2.ToString("0#") + " " + sm2.ToString("0#.#####");
                     case 1:
                         double m = System.Math.Abs((double)_myBaseReferenceLongitude) - ((int)System.Math.Abs((double)_myBaseReferenceLongitude));
                         m *= 60.0;
-                        return ((int)this._myBaseReferenceLongitude).ToString() + " " + m.ToString("0#.######");
+                        return (this._myBaseReferenceLongitude < 0 ? "-" : "") + ((int)Math.Abs(this._myBaseReferenceLongitude)).ToString() + " " + m.ToString("0#.######");
                     default:
                         return this._myBaseReferenceLongitude.ToString("###.########");
 
@@ -4749,6 +4751,7 @@ writeConfigStream.WriteLine(prefixStr + "$JRADIO,BASEOUTPUT," + DataS320Config.R
             _myChannelGPS_SNRs.Initialize();
             _myChannelGLO_SNRs.Initialize();
             _myChannelBDS_SNRs.Initialize();
+            _myChannelGAL_SNRs.Initialize();
             _mySBASdata.Initialize();
 
             //MFA and Network Survey Variables
