@@ -171,6 +171,9 @@ namespace CommonCode
         /// </summary>
         public void Open()
         {
+            StopReadingDemoData = true;
+            if (ReadDemoDataThread != null)
+                ReadDemoDataThread.Join();
             OnSearchStarted();
             byteStream = null;
             StopReadingDemoData = false;
@@ -210,6 +213,18 @@ namespace CommonCode
                             OnConnected();
                         }
                         catch (IOException e)
+                        {
+                            System.Windows.Forms.MessageBox.Show("Error: Could not read demo file. " + e.Message + "\r\n" + e.InnerException);
+                            StopReadingDemoData = true;
+                            db.runningInDemoMode = false;
+                        }
+                        catch (UnauthorizedAccessException e)
+                        {
+                            System.Windows.Forms.MessageBox.Show("Error: Could not read demo file. " + e.Message + "\r\n" + e.InnerException);
+                            StopReadingDemoData = true;
+                            db.runningInDemoMode = false;
+                        }
+                        catch (ArgumentException e)
                         {
                             System.Windows.Forms.MessageBox.Show("Error: Could not read demo file. " + e.Message + "\r\n" + e.InnerException);
                             StopReadingDemoData = true;
