@@ -234,6 +234,8 @@ public class GPSSerialPort : ISerialStream
 			db.ResetSerialVariables();
 			comPortName = SerialPortName;
 			BaudRateIndex = Array.IndexOf<int>(m_iBaudRate, SerialPortBaudRate);
+			if (BaudRateIndex < 0)
+				BaudRateIndex = 0;
 			StopReadingSerialPortData = false;
 			lock (stopWatchDataReceived)
 			{
