@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 
 
@@ -77,7 +78,7 @@ namespace CommonCode
                     float testFloat = float.Parse(value);
                     this.fPPSFreq = testFloat;
 
-                    this.SerialConnection.Configurator.WriteLineOutSide("$JPPS,FREQ," + testFloat.ToString("0.0"));
+                    this.SerialConnection.Configurator.WriteLineOutSide("$JPPS,FREQ," + testFloat.ToString("0.0", CultureInfo.InvariantCulture));
                     Thread.Sleep(75);
                     this.SerialConnection.Configurator.WriteLineOutSide("$JPPS,FREQ");
                 }
@@ -101,7 +102,7 @@ namespace CommonCode
                     float testFloat = float.Parse(value);
                     this.fPPSWidth = testFloat;
                     
-                    this.SerialConnection.Configurator.WriteLineOutSide("$JPPS,WIDTH," + testFloat.ToString("0.000"));
+                    this.SerialConnection.Configurator.WriteLineOutSide("$JPPS,WIDTH," + testFloat.ToString("0.000", CultureInfo.InvariantCulture));
                     Thread.Sleep(75);
                     this.SerialConnection.Configurator.WriteLineOutSide("$JPPS,WIDTH");
                 }
@@ -275,11 +276,11 @@ namespace CommonCode
         }
         public string AirMode { get; set; }
         public float fApproximateLatitude { get; set; }
-        public string ApproximateLatitude { get { return this.fApproximateLatitude.ToString(); } set { fApproximateLatitude = float.Parse(value, cr.defaultNFI); } }
+        public string ApproximateLatitude { get { return this.fApproximateLatitude.ToString(cr.defaultNFI); } set { fApproximateLatitude = float.Parse(value, cr.defaultNFI); } }
         public float fApproximateLongitude { get; set; }
-        public string ApproximateLongitude { get { return this.fApproximateLongitude.ToString(); } set { fApproximateLongitude = float.Parse(value, cr.defaultNFI); } }
+        public string ApproximateLongitude { get { return this.fApproximateLongitude.ToString(cr.defaultNFI); } set { fApproximateLongitude = float.Parse(value, cr.defaultNFI); } }
         private float fFrequencySetup { get; set; }
-        public string FrequencySetup { get { return this.fFrequencySetup.ToString(); } set { fFrequencySetup = float.Parse(value, cr.defaultNFI); } }
+        public string FrequencySetup { get { return this.fFrequencySetup.ToString(cr.defaultNFI); } set { fFrequencySetup = float.Parse(value, cr.defaultNFI); } }
 
         public GeneralReceiverConfig()
         {
@@ -367,7 +368,7 @@ namespace CommonCode
             this.FrequencyBitRate = inConfig.FrequencyBitRate;
             this.Thisport = inConfig.Thisport;
             this.DiffSource = inConfig.DiffSource;
-            this.DiffType = inConfig.DiffType;
+            this.DiffType = inConfig._myDiffType;
             this.DiffMode = inConfig.DiffMode;
             this.SmoothingTime = inConfig.SmoothingTime;
             this.GPSOnlyMode = inConfig.GPSOnlyMode;
