@@ -162,8 +162,8 @@ namespace CommonCode
             this.S320PowerstateGSM = inConfig.S320PowerstateGSM;
             this.S320PowerstateBluetooth = inConfig.S320PowerstateBluetooth;
             this.iS320AuthExpiry = inConfig.iS320AuthExpiry;
-            this.S320TiltX = inConfig.S320TiltX;
-            this.S320TiltY = inConfig.S320TiltY;
+            this.fS320TiltX = inConfig.fS320TiltX;
+            this.fS320TiltY = inConfig.fS320TiltY;
             this.BluetoothName = inConfig.BluetoothName;
             this.BluetoothMAC = inConfig.BluetoothMAC;
             this.BluetoothPIN = inConfig.BluetoothPIN;
