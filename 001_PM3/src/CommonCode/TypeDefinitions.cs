@@ -790,6 +790,7 @@ namespace CommonCode
             fGSTRate = 0;
             fGSVRate = 0;
             fGAGSVRate = 0;
+            fGNGSVRate = 0;
             fRD1Rate = 0;
             fRMCRate = 0;
             fRRERate = 0;
@@ -870,6 +871,7 @@ namespace CommonCode
             fGSTRate = inConfig.fGSTRate;
             fGSVRate = inConfig.fGSVRate;
             fGAGSVRate = inConfig.fGAGSVRate;
+            fGNGSVRate = inConfig.fGNGSVRate;
             fRD1Rate = inConfig.fRD1Rate;
             fRMCRate = inConfig.fRMCRate;
             fRRERate = inConfig.fRRERate;
