@@ -387,6 +387,10 @@ namespace CommonCode
             this.MasterSNR = inConfig.MasterSNR;
             this.ValidHeading = inConfig.ValidHeading;
             this.fHeading = inConfig.fHeading;
+            this.fHeadingStdev = inConfig.fHeadingStdev;
+            this.fPitchStdev = inConfig.fPitchStdev;
+            this.fRollStdev = inConfig.fRollStdev;
+            this.MOVEBAS = inConfig.MOVEBAS;
             this.fROT = inConfig.fROT;
             this.COGTAU = inConfig.COGTAU;
             this.CSEP = inConfig.CSEP;
