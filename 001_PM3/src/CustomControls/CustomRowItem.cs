@@ -86,7 +86,8 @@ namespace CustomControls
                 if (src != null && MemberName != "")
                 {
                     PropertyInfo myPropertyInfo = src.GetType().GetProperty(MemberName);
-                    return myPropertyInfo.GetValue(src, null).ToString();
+                    object value = myPropertyInfo.GetValue(src, null);
+                    return value == null ? "" : value.ToString();
                 }
                 return _text; 
             }
