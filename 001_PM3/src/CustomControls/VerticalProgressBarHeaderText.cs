@@ -31,6 +31,9 @@ namespace CustomControls
             if (disposing && components != null) {
                 components.Dispose();
             }
+            if (disposing && backgroundBrush != null) {
+                backgroundBrush.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -347,7 +350,7 @@ namespace CustomControls
             System.Drawing.Rectangle r;
 
             // Copy rectangle ToClientArea
-            r = this.ClientRectangle;
+            r = this.panelBars.ClientRectangle;
 
             g = e.Graphics;
 
@@ -355,10 +358,11 @@ namespace CustomControls
             Bitmap buffer;
             Graphics gBuffer;
 
-            buffer = new Bitmap(r.Width, this.ClientRectangle.Height);
+            buffer = new Bitmap(r.Width, this.panelBars.ClientRectangle.Height);
             gBuffer = Graphics.FromImage(buffer);
 
-            gBuffer.FillRectangle(backgroundBrush,0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
+            backgroundBrush.Color = this.BackColor;
+            gBuffer.FillRectangle(backgroundBrush,0, 0, this.panelBars.ClientRectangle.Width, this.panelBars.ClientRectangle.Height);
 
             // Figure out the width of the background to determin how large to make each progress bar
             double width;
@@ -375,10 +379,10 @@ namespace CustomControls
                 brush = new System.Drawing.SolidBrush(_myProgressBarColor1);
 
                 // Calculate area for drawing the progress bar.
-                percent = (float)(_myValue1 - _myMinimum) / (float)(_myMaximum1 - _myMinimum);
-                r = this.ClientRectangle;
+                percent = BarPercent(_myValue1, _myMinimum, _myMaximum1);
+                r = this.panelBars.ClientRectangle;
                 r.Height = (int)((r.Height) * percent);
-                r.Y += this.ClientRectangle.Height - r.Height; // Invert direction to fill from bottom up
+                r.Y += this.panelBars.ClientRectangle.Height - r.Height; // Invert direction to fill from bottom up
                 r.Width = (int)((r.Width) * width); // Creates multiple progress bars
                 gBuffer.FillRectangle(brush, r);
                 brush.Dispose();
@@ -387,12 +391,12 @@ namespace CustomControls
                     brush = new System.Drawing.SolidBrush(_myProgressBarColor2);
 
                     // Calculate area for drawing the progress bar.
-                    percent = (float)(_myValue2 - _myMinimum) / (float)(_myMaximum2 - _myMinimum);
-                    r = this.ClientRectangle;
+                    percent = BarPercent(_myValue2, _myMinimum, _myMaximum2);
+                    r = this.panelBars.ClientRectangle;
                     r.Height = (int)((r.Height) * percent);
-                    r.Y += this.ClientRectangle.Height - r.Height; // Invert direction to fill from bottom up 
+                    r.Y += this.panelBars.ClientRectangle.Height - r.Height; // Invert direction to fill from bottom up 
                     r.Width = (int)((r.Width) * width);
-                    r.X += (int)(this.Width * width);
+                    r.X += (int)(this.panelBars.Width * width);
                     gBuffer.FillRectangle(brush, r);
                     brush.Dispose();
                 }
@@ -400,12 +404,12 @@ namespace CustomControls
                 {
                     brush = new System.Drawing.SolidBrush(_myProgressBarColor3);
                     // Calculate area for drawing the progress bar.
-                    percent = (float)(_myValue3 - _myMinimum) / (float)(_myMaximum3 - _myMinimum);
-                    r = this.ClientRectangle;
+                    percent = BarPercent(_myValue3, _myMinimum, _myMaximum3);
+                    r = this.panelBars.ClientRectangle;
                     r.Height = (int)((r.Height) * percent);
-                    r.Y += this.ClientRectangle.Height - r.Height; // Invert direction to fill from bottom up 
+                    r.Y += this.panelBars.ClientRectangle.Height - r.Height; // Invert direction to fill from bottom up 
                     r.Width = (int)((r.Width) * width);
-                    r.X += 2 * (int)(this.Width * width);
+                    r.X += 2 * (int)(this.panelBars.Width * width);
                     gBuffer.FillRectangle(brush, r);
                     brush.Dispose();
                 }
@@ -415,23 +419,31 @@ namespace CustomControls
                 p1 = new System.Drawing.Pen(Color.DarkGray, 1f);
                 p2 = new System.Drawing.Pen(Color.White, 1f);
 
-                gBuffer.DrawLine(p1, this.ClientRectangle.Left, this.ClientRectangle.Top,
-                    (int)(this.ClientRectangle.Width - p1.Width), this.ClientRectangle.Top);
-                gBuffer.DrawLine(p1, this.ClientRectangle.Left, this.ClientRectangle.Top,
-                    this.ClientRectangle.Left, (int)(this.ClientRectangle.Height - p1.Width));
+                gBuffer.DrawLine(p1, this.panelBars.ClientRectangle.Left, this.panelBars.ClientRectangle.Top,
+                    (int)(this.panelBars.ClientRectangle.Width - p1.Width), this.panelBars.ClientRectangle.Top);
+                gBuffer.DrawLine(p1, this.panelBars.ClientRectangle.Left, this.panelBars.ClientRectangle.Top,
+                    this.panelBars.ClientRectangle.Left, (int)(this.panelBars.ClientRectangle.Height - p1.Width));
 
-                gBuffer.DrawLine(p2, this.ClientRectangle.Left, (int)(this.ClientRectangle.Height - p2.Width),
-                    (int)(this.ClientRectangle.Width - p2.Width), (int)(this.ClientRectangle.Height - p2.Width));
-                gBuffer.DrawLine(p2, (int)(this.ClientRectangle.Width - p2.Width), this.ClientRectangle.Top,
-                    (int)(this.ClientRectangle.Width - p2.Width), (int)(this.ClientRectangle.Height - p2.Width));
+                gBuffer.DrawLine(p2, this.panelBars.ClientRectangle.Left, (int)(this.panelBars.ClientRectangle.Height - p2.Width),
+                    (int)(this.panelBars.ClientRectangle.Width - p2.Width), (int)(this.panelBars.ClientRectangle.Height - p2.Width));
+                gBuffer.DrawLine(p2, (int)(this.panelBars.ClientRectangle.Width - p2.Width), this.panelBars.ClientRectangle.Top,
+                    (int)(this.panelBars.ClientRectangle.Width - p2.Width), (int)(this.panelBars.ClientRectangle.Height - p2.Width));
 
                 p1.Dispose();
                 p2.Dispose();
 
                 g.DrawImage(buffer, 0, 0);
                 gBuffer.Dispose();
+                buffer.Dispose();
             }
             return;
+        }
+
+        private static float BarPercent(int value, int minimum, int maximum)
+        {
+            if (maximum <= minimum) return 0f;
+            float percent = (float)(value - minimum) / (float)(maximum - minimum);
+            return Math.Max(0f, Math.Min(1f, percent));
         }
 
         public string HeaderText
