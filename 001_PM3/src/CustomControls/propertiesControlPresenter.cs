@@ -137,7 +137,8 @@ namespace CustomControls
                         }
                         else
                         {
-                            view.comboBox1_Text = view.comboBox1_Items[0].ToString();
+                            if (view.comboBox1_Items.Count > 0)
+                                view.comboBox1_Text = view.comboBox1_Items[0].ToString();
                             view.comboBox1_Text = view.Rows[iClickIndex].Items[i].Text;
                         }
 
