@@ -10,6 +10,7 @@ namespace PM3
 		Graphics graphics;
 		System.Threading.Timer fTimer;
 		TimerCallback fTimerClbk;
+		readonly object drawLock = new object();
 
 		int frameWidth, frameHeight, loopCount, loopCounter, frameCount, currentFrame;
 		Bitmap bitmap;
@@ -18,12 +19,27 @@ namespace PM3
 		{
 			graphics = this.CreateGraphics();
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) {
+				lock (drawLock) {
+					if (fTimer != null) {
+						fTimer.Dispose();
+					}
+					if (graphics != null) {
+						graphics.Dispose();
+					}
+				}
+			}
+			base.Dispose(disposing);
+		}
 		
 		public void StartAnimation(int frWidth, int DelayInterval, int LoopCount)
 		{
-			fTimerClbk = new TimerCallback(timer1_Tick);
-			AutoResetEvent autoEvent = new AutoResetEvent(false);
-			fTimer = new System.Threading.Timer(fTimerClbk, autoEvent, DelayInterval, DelayInterval);
+			if (fTimer != null) {
+				fTimer.Dispose();
+			}
 			
 			frameWidth = frWidth;
 			loopCount = LoopCount;
@@ -35,18 +51,29 @@ namespace PM3
 
 			this.Width = frameWidth;
 			this.Height = frameHeight;
+
+			fTimerClbk = new TimerCallback(timer1_Tick);
+			AutoResetEvent autoEvent = new AutoResetEvent(false);
+			fTimer = new System.Threading.Timer(fTimerClbk, autoEvent, DelayInterval, DelayInterval);
 			}
 		
 		private void timer1_Tick(object sender)
 		{
-			if (loopCount == -1) {
-				DrawFrame();
-			}else {
-				if (loopCount == loopCounter) {
-					fTimer.Dispose();
-				} else {
+			if (!Monitor.TryEnter(drawLock)) {
+				return;
+			}
+			try {
+				if (loopCount == -1) {
 					DrawFrame();
+				}else {
+					if (loopCount == loopCounter) {
+						fTimer.Dispose();
+					} else {
+						DrawFrame();
+					}
 				}
+			} finally {
+				Monitor.Exit(drawLock);
 			}
 		}
 
@@ -60,14 +87,6 @@ namespace PM3
 			}
 			
 			Draw(currentFrame);
-		}
-
-		// Under Mono drawing on a destroyed window does not throw, so the timer is stopped with the control
-		protected override void Dispose(bool disposing)
-		{
-			if (fTimer != null)
-				fTimer.Dispose();
-			base.Dispose(disposing);
 		}
 
 		public Bitmap Bitmap
