@@ -89,11 +89,11 @@ namespace PM3
                     || (db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "L2P")
                     || (db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "L5"))
                 {
-                    GPSCount++;
+                    if (db.OriginalRxConfig.SignalGetList[i].bInclude == false) GPSCount++;
                 }
                 if ((db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "G1") || (db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "G2"))
                 {
-                    GLONASSCount++;
+                    if (db.OriginalRxConfig.SignalGetList[i].bInclude == false) GLONASSCount++;
                 }
             }
 
@@ -469,7 +469,7 @@ namespace PM3
             {
                 string[] latTokens = view.textBoxLatitude_Text.Split("'\"° ".ToCharArray());
                 int latDir = 1;
-                if (double.Parse(latTokens[0], cr.defaultNFI) < 0) latDir = -1;
+                if (double.Parse(latTokens[0], cr.defaultNFI) < 0 || latTokens[0].StartsWith("-")) latDir = -1;
 
                 switch (PocketMaxRegistryHandler.Instance.DMSTypeIndex)
                 {
@@ -497,7 +497,7 @@ namespace PM3
             {
                 string[] lonTokens = view.textBoxLongitude_Text.Split("'\"° ".ToCharArray());
                 int lonDir = 1;
-                if (double.Parse(lonTokens[0], cr.defaultNFI) < 0) lonDir = -1;
+                if (double.Parse(lonTokens[0], cr.defaultNFI) < 0 || lonTokens[0].StartsWith("-")) lonDir = -1;
 
                 switch (PocketMaxRegistryHandler.Instance.DMSTypeIndex)
                 {
@@ -535,7 +535,7 @@ namespace PM3
 
 
             this.db.bSupressNextRTK1 = true;
-            OnWriteLine("$JRTK,1," + newLatitude.ToString("#.########") + "," + newLongitude.ToString("#.########") + "," + newAltitude.ToString("#.###"));
+            OnWriteLine("$JRTK,1," + newLatitude.ToString("0.########", cr.defaultNFI) + "," + newLongitude.ToString("0.########", cr.defaultNFI) + "," + newAltitude.ToString("0.###", cr.defaultNFI));
             System.Threading.Thread.Sleep(250);
 
             db.bSupressNextRTK1 = true;
@@ -634,11 +634,11 @@ namespace PM3
                         double newLatMinutes = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude))) * 60;
                         double newLatSeconds = (newLatMinutes - (int)newLatMinutes) * 60;
                         newLatMinutes = (int)newLatMinutes;
-                        view.textBoxLatitude_Text = (int)db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude + " " + newLatMinutes.ToString("0#") + " " + newLatSeconds.ToString("0#.#####");
+                        view.textBoxLatitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude) + " " + newLatMinutes.ToString("0#") + " " + newLatSeconds.ToString("0#.#####");
                         break;
                     case 1:
                         double newLatMinutes2 = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude))) * 60;
-                        view.textBoxLatitude_Text = (int)db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude + " " + newLatMinutes2.ToString("0#.######");
+                        view.textBoxLatitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude) + " " + newLatMinutes2.ToString("0#.######");
                         break;
                     case 2:
                         view.textBoxLatitude_Text = db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude.ToString("###.########");
@@ -651,11 +651,11 @@ namespace PM3
                         double newLonMinutes = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude))) * 60;
                         double newLonSeconds = (newLonMinutes - (int)newLonMinutes) * 60;
                         newLonMinutes = (int)newLonMinutes;
-                        view.textBoxLongitude_Text = (int)db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude + " " + newLonMinutes.ToString("0#") + " " + newLonSeconds.ToString("0#.#####");
+                        view.textBoxLongitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude) + " " + newLonMinutes.ToString("0#") + " " + newLonSeconds.ToString("0#.#####");
                         break;
                     case 1:
                         double newLonMinutes2 = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude))) * 60;
-                        view.textBoxLongitude_Text = (int)db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude + " " + newLonMinutes2.ToString("0#.######");
+                        view.textBoxLongitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude) + " " + newLonMinutes2.ToString("0#.######");
                         break;
                     case 2:
                         view.textBoxLongitude_Text = db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude.ToString("###.########");
@@ -674,9 +674,16 @@ namespace PM3
             }
         }
 
+        private string DegreesText(double value)
+        {
+            return (value < 0 && value > -1) ? "-0" : ((int)value).ToString();
+        }
+
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             this.TimerEnabled = false;
+            this.timer1.Stop();
+            this.timer1.Dispose();
         }
     }
 }
