@@ -301,6 +301,7 @@ namespace PM3
 			this.label4.Font = new System.Drawing.Font("Verdana", 8.0F, System.Drawing.FontStyle.Regular);
             this.label4.Location = new System.Drawing.Point(203, 237);
             this.label4.Name = "label4";
+            this.label4.Visible = false;
 			this.label4.Size = new System.Drawing.Size(28, 17);
 			this.label4.Text = "0";
 			this.label4.TextAlign = ContentAlignment.TopCenter;
@@ -321,6 +322,7 @@ namespace PM3
 			this.label8.Font = new System.Drawing.Font("Verdana", 8.0F, System.Drawing.FontStyle.Regular);
             this.label8.Location = new System.Drawing.Point(145, 237);
             this.label8.Name = "label8";
+            this.label8.Visible = false;
 			this.label8.Size = new System.Drawing.Size(28, 17);
 			this.label8.Text = "0";
 			this.label8.TextAlign = ContentAlignment.TopCenter;
@@ -341,6 +343,7 @@ namespace PM3
 			this.label12.Font = new System.Drawing.Font("Verdana", 8.0F, System.Drawing.FontStyle.Regular);
             this.label12.Location = new System.Drawing.Point(90, 237);
             this.label12.Name = "label12";
+            this.label12.Visible = false;
 			this.label12.Size = new System.Drawing.Size(28, 17);
 			this.label12.Text = "0";
 			this.label12.TextAlign = ContentAlignment.TopCenter;
@@ -361,6 +364,7 @@ namespace PM3
 			this.label16.Font = new System.Drawing.Font("Verdana", 8.0F, System.Drawing.FontStyle.Regular);
             this.label16.Location = new System.Drawing.Point(32, 237);
             this.label16.Name = "label16";
+            this.label16.Visible = false;
 			this.label16.Size = new System.Drawing.Size(28, 17);
 			this.label16.Text = "0";
 			this.label16.TextAlign = ContentAlignment.TopCenter;
