@@ -3121,6 +3121,9 @@ namespace PM3
 		private void view_ControlDisposed(object sender, EventArgs e)
 		{
 			TimerEnabled = false;
+			timer1.Enabled = false;
+			timer1.Tick -= new EventHandler(this.timer1_Tick);
+			timer1.Dispose();
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)
@@ -3143,7 +3146,7 @@ namespace PM3
 				}
 				else
 				{
-					OnWriteLine("$GPMSK," + freq.ToString("0.0") + ",M,,A,0");
+					OnWriteLine("$GPMSK," + freq.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + ",M,,A,0");
 				}
 			}
 			else
@@ -3154,7 +3157,7 @@ namespace PM3
 				}
 				else
 				{
-					OnWriteLine("$GPMSK," + freq.ToString("0.0") + ",M," + rate.ToString() + ",M,0");
+					OnWriteLine("$GPMSK," + freq.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture) + ",M," + rate.ToString() + ",M,0");
 				}
 			}
 		}
