@@ -58,6 +58,9 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Enabled = false;
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
         private void OnWriteLine(string str)
