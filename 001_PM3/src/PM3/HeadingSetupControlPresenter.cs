@@ -3,8 +3,8 @@
  * setting appears twice: read-only from OriginalVectorConfig, and editable from DataVectorConfig,
  * both taken from the GPSDatabase singleton. It then binds the table and starts a 2 s timer that
  * re-reads the bound values. Some rows depend on receiver type: Pitch/Roll is omitted for CAN
- * receivers, and Moving Base appears only on dual-frequency vector units. Disposing the view only
- * clears the flag that the tick checks.
+ * receivers, and Moving Base appears only on dual-frequency vector units. Disposing the view
+ * clears the flag that the tick checks and stops and disposes the timer.
  */
 using System;
 using CommonCode;
@@ -46,11 +46,14 @@ namespace PM3
         }
 
         /// <summary>
-        /// Only clears the flag. The timer keeps firing, but each tick then does nothing.
+        /// Clears the flag, then stops, unhooks and disposes the timer.
         /// </summary>
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
