@@ -60,6 +60,20 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Dispose();
+            if (whiteBrush != null)
+            {
+                whiteBrush.Dispose();
+                yellowBrush.Dispose();
+                grayBrush.Dispose();
+                backgroundBrush.Dispose();
+                blackPen.Dispose();
+                whitePen.Dispose();
+                blackPen2.Dispose();
+                orangePen.Dispose();
+                bluePen.Dispose();
+            }
         }
 
         void timer1_Tick(object sender, EventArgs e)
@@ -122,7 +136,7 @@ namespace PM3
                 double dRad = deg * Math.PI / 180;
                 int x1 = Convert.ToInt32(width / 2) + Convert.ToInt32(rad * Math.Sin(dRad));
                 int y1 = Convert.ToInt32(height / 2) + Convert.ToInt32(rad * Math.Cos(dRad));
-                flickerFreeGraphics.DrawLine(new Pen(Color.Red, 1), Convert.ToInt32(width / 2), Convert.ToInt32(height / 2), x1, y1);
+                using (Pen redPen = new Pen(Color.Red, 1)) flickerFreeGraphics.DrawLine(redPen, Convert.ToInt32(width / 2), Convert.ToInt32(height / 2), x1, y1);
             }
 
             flickerFreeGraphics.FillEllipse(grayBrush, circleRect.X + 6, circleRect.Y + 6, circleRect.Width - 12, circleRect.Height - 12);
@@ -172,6 +186,8 @@ namespace PM3
             int y3 = circleRect.Y + circleRect.Height / 2 - (int)((circleRect.Width / 3d) * Math.Sin(gRad));
             flickerFreeGraphics.DrawLine(orangePen, circleRect.X + circleRect.Width / 2, circleRect.Y + circleRect.Height / 2, x3, y3);
             g.DrawImage(flickerFreeBitmap, 0, 0);
+            flickerFreeGraphics.Dispose();
+            flickerFreeBitmap.Dispose();
         }
 
         private void view_panelVectorDashboardROTPaint(object sender, PaintEventArgs e)
@@ -224,6 +240,8 @@ namespace PM3
             int y1 = circleRect.Y + circleRect.Height / 2 - (int)((circleRect.Width / 2d) * Math.Sin(dRad));
             flickerFreeGraphics.DrawLine(blackPen2, circleRect.X + circleRect.Width / 2, circleRect.Y + circleRect.Height / 2, x1, y1);
             g.DrawImage(flickerFreeBitmap, 0, 0);
+            flickerFreeGraphics.Dispose();
+            flickerFreeBitmap.Dispose();
         }
 
         private void view_panelVectorDashboardSpeedPaint(object sender, PaintEventArgs e)
@@ -288,6 +306,8 @@ namespace PM3
             catch (Exception)
             {
             } g.DrawImage(flickerFreeBitmap, 0, 0);
+            flickerFreeGraphics.Dispose();
+            flickerFreeBitmap.Dispose();
         }
     }
 }
