@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace PM3
@@ -13,8 +14,8 @@ namespace PM3
         private Timer timer1 = new Timer();
         private CommonCode.GPSDatabase db = CommonCode.GPSDatabase.Instance;
         /// <summary>
-        /// Gates every tick. Disposal of the view clears it, and the timer is never stopped, so
-        /// each tick after disposal does nothing.
+        /// Gates every tick. Disposal of the view clears it and stops the timer, so any tick
+        /// after disposal does nothing.
         /// </summary>
         private bool TimerEnabled;
 
@@ -52,12 +53,14 @@ namespace PM3
         }//- End: view_ControlLoaded
 
         /// <summary>
-        /// Only clears the flag. The timer keeps running and firing ticks that are ignored.
+        /// Clears the flag, then stops and disposes the timer.
         /// </summary>
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             //- Stop updating the view on timer ticks
             TimerEnabled = false;
+            timer1.Enabled = false;
+            timer1.Dispose();
         }
 
         //------------------------------------------------------------------
@@ -73,21 +76,21 @@ namespace PM3
             if (TimerEnabled)
             {
                 //- Determine what beam we're tuned to.
-                if (db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8450")
+                if (db.Omnistar_FreqUsed.ToString("0.0000", CultureInfo.InvariantCulture) == "1557.8450")
                     view.textBoxSpotBeam_Text = "Eastern U.S. - MSV-E";
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8350")
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", CultureInfo.InvariantCulture) == "1557.8350")
                     view.textBoxSpotBeam_Text = "Central U.S. - MSV-C";
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1557.8550")
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", CultureInfo.InvariantCulture) == "1557.8550")
                     view.textBoxSpotBeam_Text = "Western U.S. - MSV-W";
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1539.9325" &&
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", CultureInfo.InvariantCulture) == "1539.9325" &&
                          db.DataRxConfig.fApproximateLongitude < 0.0f)
                     view.textBoxSpotBeam_Text = "Americas,Caribbean - ASAT";
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1539.9225" &&
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", CultureInfo.InvariantCulture) == "1539.9225" &&
                          db.DataRxConfig.fApproximateLongitude > 0.0f)
                     view.textBoxSpotBeam_Text = "Asia,Pacific Islands - PASAT";
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1537.4400")
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", CultureInfo.InvariantCulture) == "1537.4400")
                     view.textBoxSpotBeam_Text = "Europe,Africa,Middle East - EUSAT";
-                else if (db.Omnistar_FreqUsed.ToString("0.0000") == "1535.1850")
+                else if (db.Omnistar_FreqUsed.ToString("0.0000", CultureInfo.InvariantCulture) == "1535.1850")
                     view.textBoxSpotBeam_Text = "Australia,Far East - AUSAT";
                 else
                     view.textBoxSpotBeam_Text = "Unknown";
