@@ -38,8 +38,11 @@ namespace PM3
 
         void view_ControlDisposed(object sender, System.EventArgs e)
         {
-            // Only clears the flag; the timer keeps firing, and each tick then does nothing.
+            // Clears the flag and stops and releases the timer so no further ticks fire.
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
         void timer1_Tick(object sender, EventArgs e)
