@@ -212,7 +212,7 @@ namespace PM3
             this.comboBoxManualFreq.Items.Add("1539.9125");
             this.comboBoxManualFreq.Items.Add("1539.9225");
             this.comboBoxManualFreq.Items.Add("1539.9325");
-            this.comboBoxManualFreq.Items.Add("1539.9325");
+            this.comboBoxManualFreq.Items.Add("1539.9425");
             this.comboBoxManualFreq.Items.Add("1539.9525");
             this.comboBoxManualFreq.Items.Add("1539.9625");
             this.comboBoxManualFreq.Items.Add("1539.9625");
