@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Threading;
+using System.Globalization;
 using CommonCode;
 
 namespace PM3
@@ -46,8 +47,11 @@ namespace PM3
 
         void view_ControlDisposed(object sender, System.EventArgs e)
         {
-            // Only clears the flag; the timer still fires but each tick does nothing.
+            // Clears the flag and stops and releases the timer.
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
         private void OnWriteLine(string str)
@@ -117,14 +121,16 @@ namespace PM3
 
         private void view_buttonManualTuneClick(object sender, EventArgs e)
         {
-            // Does nothing if either box is empty; text that is not a number makes Parse throw.
-            if (view.comboBoxManualFreq_Text != "" && view.comboBoxManualDatarate_Text != "")
+            // Does nothing if either box is empty or the frequency is not a number.
+            double frq;
+            if (view.comboBoxManualFreq_Text != "" && view.comboBoxManualDatarate_Text != ""
+                && double.TryParse(view.comboBoxManualFreq_Text, NumberStyles.Float | NumberStyles.AllowThousands, cr.userNFI, out frq))
             {
                 // Example: 1539.9125 MHz times 1000 gives 1539912.5 kHz, sent as
                 // "$JFREQ,1539912.5,1200".
-                double frq = (double.Parse(view.comboBoxManualFreq_Text, cr.userNFI) * 1000); // frequency from user is in MHz
+                frq = frq * 1000; // frequency from user is in MHz
                 // "#.##" keeps at most two decimals, so finer digits are rounded away.
-                String str = "$JFREQ," + frq.ToString("#.##") + "," + view.comboBoxManualDatarate_Text;
+                String str = "$JFREQ," + frq.ToString("#.##", CultureInfo.InvariantCulture) + "," + view.comboBoxManualDatarate_Text;
                 OnWriteLine(str);
             }
         }
