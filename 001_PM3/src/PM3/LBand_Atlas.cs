@@ -86,7 +86,7 @@ namespace PM3
             this.db.bSupressNextJGEO = true;
             this._myConnection.Stream.WriteLine("$JGEO\r\n");
 
-            this.labelManualTuneFrequency.Visible = this.db.DataRxConfig.IncludeLBAND;
+            this.label3.Visible = this.db.DataRxConfig.IncludeLBAND;
             this.textBoxFreqUsed.Visible = this.db.DataRxConfig.IncludeLBAND;
             this.label2.Visible = this.db.DataRxConfig.IncludeLBAND;
             this.textBoxDataRate.Visible = this.db.DataRxConfig.IncludeLBAND;
@@ -122,7 +122,7 @@ namespace PM3
 
                 temp_freq = double.Parse(this.comboBoxManualFreq.Text.Split(" ".ToCharArray())[0]);
 
-                if (baud < 2400 && baud > 300 && temp_freq > 1500 && temp_freq < 1600)
+                if (baud <= 2400 && baud >= 300 && temp_freq > 1500 && temp_freq < 1600)
                 {
                     temp_freq *= 1000;
 
