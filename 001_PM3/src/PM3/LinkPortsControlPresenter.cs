@@ -71,6 +71,9 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
          /// <summary>
@@ -88,7 +91,7 @@ namespace PM3
                     view.textBoxLinkTerminal_Text = db.LinkData;
                     if (db.LinkOutput && db.TemporaryLinkOutputData.Length > 0)
                     {
-                        lock (db.TemporaryLinkOutputData)
+                        lock (db.LinkOutputLock)
                         {
                             view.WriteLinkPort(db.TemporaryLinkOutputData, false);
                             db.TemporaryLinkOutputData = "";
