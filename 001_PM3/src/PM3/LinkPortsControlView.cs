@@ -81,14 +81,21 @@ namespace PM3
         private void serialPortLink_DataReceived(Object sender, SerialDataReceivedEventArgs e)
         {
             // The event can fire with nothing left to read or after the port was closed; both
-            // cases are skipped, so Read is never called on a closed port.
+            // cases are skipped, and a port closed just before Read ends the call quietly.
             if (serialPortLink != null && serialPortLink.IsOpen && serialPortLink.BytesToRead > 0)
             {
-                // Reads exactly the count seen now; bytes arriving meanwhile stay in the buffer
+                // Reads at most the count seen now; bytes arriving meanwhile stay in the buffer
                 // for a later call.
                 int iRead = serialPortLink.BytesToRead;
                 byte[] b = new byte[iRead];
-                serialPortLink.Read(b, 0, iRead);
+                try
+                {
+                    iRead = serialPortLink.Read(b, 0, iRead);
+                }
+                catch (InvalidOperationException)
+                {
+                    return;
+                }
                 // The raw bytes go to the receiver before any text decoding.
                 if (db.LinkInput)
                 {
@@ -208,6 +215,14 @@ namespace PM3
                 ret = ex.Message;
             }
             catch (UnauthorizedAccessException ex)
+            {
+                ret = ex.Message;
+            }
+            catch (FormatException ex)
+            {
+                ret = ex.Message;
+            }
+            catch (OverflowException ex)
             {
                 ret = ex.Message;
             }
