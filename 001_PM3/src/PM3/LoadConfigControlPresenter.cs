@@ -90,7 +90,7 @@ namespace PM3
                                     if (_delay > 0)
                                     {
                                         view.textBoxFileData_Text += "Waiting " + (_delay/1000).ToString() + " seconds...\r\n";
-                                        System.Threading.Thread.Sleep(_delay);
+                                        WaitWithEvents(_delay);
                                         continue;
                                     }
                                 }
@@ -173,6 +173,16 @@ namespace PM3
         private void OnWriteLine(string str)
         {
             view.SerialConnection.Stream.WriteLine( str);
+        }
+
+        private void WaitWithEvents(int milliseconds)
+        {
+            DateTime end = DateTime.UtcNow.AddMilliseconds(milliseconds);
+            while (DateTime.UtcNow < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
         }
 
     }
