@@ -397,6 +397,7 @@ namespace PM3
 							int hh = 0;
 							int mm = 0;
 							int ss = 0;
+							bool timeParsed = true;
 							try
 							{
 								hh = int.Parse(this.db.sTimeString.Substring(0, 2));
@@ -405,6 +406,7 @@ namespace PM3
 							}
 							catch (Exception)
 							{
+								timeParsed = false;
 							}
 							if (ss >= 60)
 							{
@@ -420,7 +422,10 @@ namespace PM3
 							{
 								hh -= 24;
 							}
-							this.db.sTimeString = hh.ToString("00") + mm.ToString("00") + ss.ToString("00");
+							if (timeParsed)
+							{
+								this.db.sTimeString = hh.ToString("00") + mm.ToString("00") + ss.ToString("00");
+							}
 						}
 						pgnMessage = pgnMessage + this.db.sDateString + "," + this.db.sTimeString + ",";
 						this.sPreviousCANTimeString = pgnMessage;
@@ -792,6 +797,12 @@ namespace PM3
 				catch (Exception ex)
 				{
 					MessageBox.Show(ex.Message, "LogMessagesControlPresenter Error");
+					if (this.fileStream == null || !this.fileStream.CanWrite)
+					{
+						this.view.buttonLogMessages_Enabled = true;
+						this.view.Update();
+						return;
+					}
 				}
 				this.view.buttonLogMessages_Text = "Stop";
 				this.view.buttonLogMessages_Enabled = true;
@@ -1394,6 +1405,9 @@ namespace PM3
 			}
 			this.db.LoggingData = false;
 			this.TimerEnabled = false;
+			this.timer1.Enabled = false;
+			this.timer1.Tick -= new EventHandler(this.timer1_Tick);
+			this.timer1.Dispose();
 			this.view.SerialConnection.Processor.NewASCIIData -= new NMEADataEventArgs(this.processor_NewASCIIData);
 			this.view.SerialConnection.Processor.NewBinaryData -= new BinaryDataEventArgs(this.processor_NewBinaryData);
 			this.view.SerialConnection.Processor.NewCorrectionsData -= new CorrectionDataEventArgs(this.processor_NewCorrectionsData);
