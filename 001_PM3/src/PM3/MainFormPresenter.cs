@@ -1107,6 +1107,8 @@ namespace PM3
                 {
                     ShowConnectionControl();
                 }
+                SaveSettingsFrmControl.ResetControls -= new EventHandler(SaveSettingsFrmControl_ResetControls);
+                SaveSettingsFrmControl.Dispose();
             }
         }
 
