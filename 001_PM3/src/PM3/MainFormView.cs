@@ -71,6 +71,7 @@ namespace PM3
                  // The check runs off the UI thread so the splash loop below is not held up by the
                  // network request; its result is read later through myVersion.
                  System.Threading.Thread xmlVersionCheck = new System.Threading.Thread(threadVersionCheck);
+                 xmlVersionCheck.IsBackground = true;
 
                  xmlVersionCheck.Start();
 
