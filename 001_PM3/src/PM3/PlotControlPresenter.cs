@@ -79,6 +79,8 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Dispose();
         }
 
         void view_ControlLoaded(object sender, EventArgs e)
@@ -323,6 +325,9 @@ namespace PM3
             {
 
             }
+
+            bmg.Dispose();
+            myBitMap.Dispose();
         }
 
     }
