@@ -68,6 +68,8 @@ namespace PM3
 		void view_ControlDisposed(object sender, EventArgs e)
 		{
 			TimerEnabled = false;
+			timer1.Enabled = false;
+			timer1.Dispose();
 		}
         
 		void view_comboBoxPrecisionProbabilitySelectedIndexChanged(object sender, EventArgs e)
@@ -199,6 +201,8 @@ namespace PM3
 
 			bmp_g.DrawRectangle(blackPen, ClientRectangle );
 			g.DrawImage(bmp,0,0);
+			bmp_g.Dispose();
+			bmp.Dispose();
 		}
 
 		Point RotatePoint( Point inPt, double radians )
