@@ -48,7 +48,6 @@ namespace PM3
                 view.checkBoxRTCM23CheckStateChanged += new System.EventHandler(this.view_checkBoxRTCM23CheckStateChanged);
                 view.checkBoxRTCM3CheckStateChanged += new System.EventHandler(this.view_checkBoxRTCM3CheckStateChanged);
                 view.checkBoxSBASCheckStateChanged += new System.EventHandler(this.view_checkBoxSBASCheckStateChanged);
-                view.checkBoxSignalStateChanged += new System.EventHandler(this.view_checkBoxSignalStateChanged);
             }
             else
             {
@@ -58,6 +57,7 @@ namespace PM3
             if (db.RxKnowsJSIGNALInclude)
             {
                 view.groupBoxSignalIncludes_Visible = true;
+                view.checkBoxSignalStateChanged += new System.EventHandler(this.view_checkBoxSignalStateChanged);
             }
             else
             {
@@ -145,7 +145,10 @@ namespace PM3
                 PocketMaxRegistryHandler.Instance.tempGalileoOffMode = false;
 
                 for (int ii = 0; ii < 50; ii++)
+                {
                     System.Threading.Thread.Sleep(200);
+                    Application.DoEvents();
+                }
 
                 // requery the receiver settings
                 view.SerialConnection.Configurator.ReQueryReceiverSettings();
@@ -178,7 +181,10 @@ namespace PM3
                 db.AddToTerminalData("\r\n$JRESET,ALL\r\n\r\n");
 
                 for (int ii = 0; ii < 50;ii++)
+                {
                     System.Threading.Thread.Sleep(200);
+                    Application.DoEvents();
+                }
                 
                 // requery the receiver settings
                 view.SerialConnection.Configurator.ReQueryReceiverSettings();
@@ -222,6 +228,9 @@ namespace PM3
         void view_ControlDisposed(object sender, System.EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new System.EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
         #endregion
         
