@@ -34,6 +34,9 @@ namespace PM3
         private void view_ControlDisposed(object sender, System.EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= timer1_Tick;
+            timer1.Dispose();
         }
 
         private void AddColumnsToPropertyControl()
