@@ -39,7 +39,7 @@ namespace PM3
         private void view_buttonSendSMSClick(object sender, EventArgs e)
         {
             OnWriteLine("$JRELAY,PORTC,$JSMS,SEND," + view.comboBoxRecipientSMS_Text + "," + view.comboBoxSendSMS_Text);
-            if (view.comboBoxSendSMS_Items.Contains(view.comboBoxSendSMS_Text.ToUpper()) == false)
+            if (view.comboBoxSendSMS_Items.Contains(view.comboBoxSendSMS_Text) == false)
             {
                 view.comboBoxSendSMS_Items.Add(view.comboBoxSendSMS_Text);
             }
@@ -57,11 +57,15 @@ namespace PM3
             timer1.Interval = 2000;
             timer1.Enabled = true;
             TimerEnabled = true;
+            timer1.Tick -= new EventHandler(timer1_Tick);
             timer1.Tick += new EventHandler(timer1_Tick);
         }
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Enabled = false;
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
         private void ShowStatusControls()
         {
@@ -164,6 +168,7 @@ namespace PM3
                                         for (int iii = 0; iii < 25; iii++)
                                         {
                                             System.Threading.Thread.Sleep(200);
+                                            Application.DoEvents();
                                         }
                                     }
                                     view.labelStatus_Text = "Turning on GSM modem...";
@@ -171,6 +176,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
@@ -212,6 +218,7 @@ namespace PM3
                                         for (int iii = 0; iii < 25; iii++)
                                         {
                                             System.Threading.Thread.Sleep(200);
+                                            Application.DoEvents();
                                         }
                                     }
                                     view.labelStatus_Text = "Turning on GSM modem...";
@@ -219,6 +226,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
@@ -260,6 +268,7 @@ namespace PM3
                                         for (int iii = 0; iii < 25; iii++)
                                         {
                                             System.Threading.Thread.Sleep(200);
+                                            Application.DoEvents();
                                         }
                                     }
                                     view.labelStatus_Text = "Turning on GSM modem...";
@@ -267,6 +276,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
@@ -308,6 +318,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
@@ -346,6 +357,7 @@ namespace PM3
                                         for (int iii = 0; iii < 25; iii++)
                                         {
                                             System.Threading.Thread.Sleep(200);
+                                            Application.DoEvents();
                                         }
                                     }
                                     view.labelStatus_Text = "Turning on GSM modem...";
@@ -353,6 +365,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
@@ -394,6 +407,7 @@ namespace PM3
                                         for (int iii = 0; iii < 25; iii++)
                                         {
                                             System.Threading.Thread.Sleep(200);
+                                            Application.DoEvents();
                                         }
                                     }
                                     view.labelStatus_Text = "Turning on GSM modem...";
@@ -401,6 +415,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
@@ -442,6 +457,7 @@ namespace PM3
                                         for (int iii = 0; iii < 25; iii++)
                                         {
                                             System.Threading.Thread.Sleep(200);
+                                            Application.DoEvents();
                                         }
                                     }
                                     view.labelStatus_Text = "Turning on UHF radio...";
@@ -449,6 +465,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
@@ -461,6 +478,15 @@ namespace PM3
                             this.HideStatusControls();
                         }
                         
+                        else
+                        {
+                            MessageBox.Show("Your receiver is not authorized for the selected mode.");
+                            this.ShowStatusControls();
+                            view.labelStatus_Text = "Re-querying S320 settings...";
+                            this.QueryS320Settings();
+                            view.labelStatus_Text = "Done.";
+                            this.HideStatusControls();
+                        }
                         break;
                     case 7: //'BASE_STATION':
                         if (db.DataS320Config.S320AuthUHFRadio == "YES")
@@ -477,6 +503,7 @@ namespace PM3
                                         for (int iii = 0; iii < 25; iii++)
                                         {
                                             System.Threading.Thread.Sleep(200);
+                                            Application.DoEvents();
                                         }
                                     }
                                     view.labelStatus_Text = "Turning on UHF radio...";
@@ -484,6 +511,7 @@ namespace PM3
                                     for (int iii = 0; iii < 50; iii++)
                                     {
                                         System.Threading.Thread.Sleep(200);
+                                        Application.DoEvents();
                                     }
                                 }
                             }
