@@ -93,6 +93,8 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Dispose();
         }
 
         void view_radioButtonSBASPRNManualCheckedChanged(object sender, EventArgs e)
@@ -247,6 +249,9 @@ namespace PM3
                 g.DrawImage(m, 0, 0);
             }
             catch (Exception) { }
+
+            gr.Dispose();
+            m.Dispose();
         }
 
         void timer1_Tick(object sender, EventArgs e)
