@@ -765,8 +765,8 @@ namespace PM3
 
         public bool labelAboveMask_Visible
         {
-            set { labelTotalUsed.Visible = value; }
-            get { return labelTotalUsed.Visible; }
+            set { labelTracked.Visible = value; }
+            get { return labelTracked.Visible; }
         }
 
         public bool textboxSlaveTracked_Visible
