@@ -118,6 +118,26 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             this.TimerEnabled = false;
+            this.timer1.Stop();
+            this.timer1.Tick -= new EventHandler(timer1_Tick);
+            this.timer1.Dispose();
+
+            this.whiteBrush.Dispose();
+            this.yellowBrush.Dispose();
+            this.grayBrush.Dispose();
+            this.backgroundBrush.Dispose();
+            this.greenBrush.Dispose();
+            this.orangeBrush.Dispose();
+            this.GLONASSBrush.Dispose();
+            this.BeiDouBrush.Dispose();
+            this.GALILEOBrush.Dispose();
+
+            this.blackPen.Dispose();
+            this.whitePen.Dispose();
+            this.yellowPen.Dispose();
+            this.altErrorPen.Dispose();
+            this.latErrorPen.Dispose();
+            this.lonErrorPen.Dispose();
         }
 
         private void view_SatelliteDataChanged(object sender, EventArgs e)
@@ -304,7 +324,7 @@ namespace PM3
                 }
 
                 // turn off empty GPS bearing bars
-                for(int i = beg; i < 12; i++)
+                for(int i = Math.Min(beg, GPScount); i < 12; i++)
                 {       
                this.view.vGPSProgressBars[i].Visible = false;
                 }
@@ -614,7 +634,7 @@ namespace PM3
 
                     // obtain new position based on radius of circle (center minus elevation)
                     int x = drawArea.X + (drawArea.Width / 2) + ((int)((((90.0 - this.db.Elevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Cos(quadAngle))); // center plus length time cos for new x
-                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.Elevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
+                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.Elevations[i]) / 90.0) * (drawArea.Height) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
 
                     Rectangle r = new Rectangle(x - (size / 2), y - (size / 2), size, size);
 
@@ -652,7 +672,7 @@ namespace PM3
 
                     // obtain new position based on radius of circle (center minus elevation)
                     int x = drawArea.X + (drawArea.Width / 2) + ((int)((((90.0 - this.db.GLOElevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Cos(quadAngle))); // center plus length time cos for new x
-                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.GLOElevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
+                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.GLOElevations[i]) / 90.0) * (drawArea.Height) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
 
                     Rectangle r = new Rectangle(x - (size / 2), y - (size / 2), size, size);
 
@@ -683,7 +703,7 @@ namespace PM3
 
                     // obtain new position based on radius of circle (center minus elevation)
                     int x = drawArea.X + (drawArea.Width / 2) + ((int)((((90.0 - this.db.BDSElevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Cos(quadAngle))); // center plus length time cos for new x
-                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.BDSElevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
+                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.BDSElevations[i]) / 90.0) * (drawArea.Height) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
 
                     Rectangle r = new Rectangle(x - (size / 2), y - (size / 2), size, size);
 
@@ -714,7 +734,7 @@ namespace PM3
 
                     // obtain new position based on radius of circle (center minus elevation)
                     int x = drawArea.X + (drawArea.Width / 2) + ((int)((((90.0 - this.db.GALElevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Cos(quadAngle))); // center plus length time cos for new x
-                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.GALElevations[i]) / 90.0) * (drawArea.Width) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
+                    int y = drawArea.Y + (drawArea.Height / 2) - ((int)((((90.0 - this.db.GALElevations[i]) / 90.0) * (drawArea.Height) / 2.0) * Math.Sin(quadAngle))); // center plus length time sin for new y
 
                     Rectangle r = new Rectangle(x - (size / 2), y - (size / 2), size, size);
                     
@@ -733,6 +753,8 @@ namespace PM3
             
             // write to visible drawing area
             g.DrawImage(bmp, 0, 0);
+            tmp.Dispose();
+            bmp.Dispose();
         }
 #endregion
     }
