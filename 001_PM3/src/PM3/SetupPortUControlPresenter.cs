@@ -32,6 +32,9 @@ namespace PM3
 		void view_ControlDisposed(object sender, EventArgs e)
 		{
 			TimerEnabled = false;
+			timer1.Stop();
+			timer1.Tick -= new EventHandler(timer1_Tick);
+			timer1.Dispose();
 		}
 
 		private void timer1_Tick(object sender, EventArgs e)
