@@ -160,6 +160,7 @@ namespace VersionControl
                                         ProcessStartInfo processStartInfo = new ProcessStartInfo();
                                         processStartInfo.FileName = fileName;
                                         processStartInfo.Arguments = "";
+                                        httpWebResponse.Close();
                                         Process.Start(processStartInfo);                                        
                                         bExitForNewVersion = true;
                                         return true;                                        
@@ -167,13 +168,16 @@ namespace VersionControl
                                     else
                                     {
                                         MessageBox.Show(httpWebResponse.StatusDescription, "Download Failure");
+                                        httpWebResponse.Close();
                                     }
                                 }
-                                catch(IOException)
+                                catch(IOException ex)
                                 {
+                                    MessageBox.Show(ex.Message, "Download Failure");
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show(ex.Message, "Download Failure");
                                 }
                             }
                             catch { }
@@ -200,15 +204,15 @@ namespace VersionControl
 
             if (e.Message != null)
             {
-                postData = postData + "&ErrorMessage=" + e.Message;               
+                postData = postData + "&ErrorMessage=" + Uri.EscapeDataString(e.Message);
             }
             if (e.StackTrace != null)
             {
-                postData = postData + "&StackTrace=" + e.StackTrace;                
+                postData = postData + "&StackTrace=" + Uri.EscapeDataString(e.StackTrace);
             }
             if (e.InnerException != null)
             {
-                postData = postData + "&InnerException=" + e.InnerException;
+                postData = postData + "&InnerException=" + Uri.EscapeDataString(e.InnerException.ToString());
             }
 
             PM3.PocketMaxRegistryHandler reg = PM3.PocketMaxRegistryHandler.Instance;
@@ -276,8 +280,13 @@ namespace VersionControl
                 }
                 response.Close();
             }
-            catch (Exception )
-            { }          
+            catch (Exception ex)
+            {
+                if (bMessagebox)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
         }
 
         #endregion
