@@ -94,6 +94,7 @@ namespace CommonCode
                     }
                     else
                     {
+                        i -= searchIndex;
                         searchIndex = 0;
                     }
 
@@ -185,7 +186,7 @@ namespace CommonCode
                 }
                 else
                 {
-                    int RemoveCount = (Count + this.bufferIndex) - bufferSize;
+                    int RemoveCount = (Count + this.bufferIndex + 1) - bufferSize;
 
                     Buffer.BlockCopy(this.buffer, RemoveCount, this.buffer, 0, bufferSize - RemoveCount);
                     Buffer.BlockCopy(readBytes, 0, this.buffer, bufferSize - Count, Count);
