@@ -216,8 +216,8 @@ namespace CommonCode
         private bool _mybHaveGalL5Data;
 
         /// <summary>
-        /// Per-constellation tracked counts written by ParseCAN129540 for whichever constellation
-        /// its final record belonged to; GNSSTracked adds all four together.
+        /// Per-constellation tracked counts written by ParseCAN129540; GNSSTracked adds all four
+        /// together.
         /// </summary>
         private int _myGPSTracked;
         private int _myGLONASSTracked;
@@ -891,10 +891,9 @@ namespace CommonCode
         {
             // Decodes a satellites-in-view bus message: byte 2 holds the count and 12-byte records
             // follow from offset 3. GPS and SBAS records go into the GPS table by record index i;
-            // GLONASS and BeiDou go to their tables by separate counters. j counts tracked
-            // satellites and is stored for whichever constellation the last filled record belonged
-            // to, so a message that mixes constellations credits the whole count to that last one.
-            int j = 0;
+            // GLONASS and BeiDou go to their tables by separate counters. j counts tracked GPS
+            // satellites, iGLOTracked and iBDSTracked the GLONASS and BeiDou ones.
+            int j = 0, iGLOTracked = 0, iBDSTracked = 0;
             // A null array or one shorter than three bytes cannot hold the count, so the method
             // returns with nothing changed.
             if (packet == null || packet.Length < 3)
@@ -1117,8 +1116,8 @@ namespace CommonCode
                 if (bFill_GLO)
                 {
                     // Same decoding as the GPS block, written to GLONASS slot iChannelGLO, which
-                    // advances after the record; status codes 1, 2, 4 and 5 each add one to j with
-                    // no SBAS split.
+                    // advances after the record; status codes 1, 2, 4 and 5 each add one to
+                    // iGLOTracked with no SBAS split.
                     this._myChannelGLO_SNRs.iElevation[iChannelGLO] = (int)RAD2DEG(BitConverter.ToInt16(packet, (iOffset + 1)) / 10000.0);
                     this._myChannelGLO_SNRs.iAzimuth[iChannelGLO] = (int)RAD2DEG(BitConverter.ToInt16(packet, (iOffset + 3)) / 10000.0);
                     this._myChannelGLO_SNRs.fL1SNR[iChannelGLO] = (float)((BitConverter.ToInt16(packet, (iOffset + 5)) / 100.0) - 30);
@@ -1132,25 +1131,25 @@ namespace CommonCode
                         this._myChannelGLO_SNRs.fL2SNR[iChannelGLO] = (((packet[iOffset + 11] & 0xF0) >> 4) * 2);
 
                         if (this._myChannelGLO_SNRs.fL2SNR[iChannelGLO] > 5) //Number of Satellites Tracked
-                            j++;
+                            iGLOTracked++;
                     }
 
                     switch ((packet[iOffset + 11] & 0x0F)) //unhealthy, Acquired,, 0 = used, 1 = unhealthy, 2 = acquired, 3 = available, 4 = erroneous, 5 = unavailable
                     {
                         case 1:
-                            j++;
+                            iGLOTracked++;
                             this._myChannelGLO_SNRs.iStatus[iChannelGLO] = 0x06;
                             break;
                         case 2://Tracked
-                            j++;
+                            iGLOTracked++;
                             this._myChannelGLO_SNRs.iStatus[iChannelGLO] = 0x06;
                             break;
                         case 4:// Used
-                            j++;
+                            iGLOTracked++;
                             this._myChannelGLO_SNRs.iStatus[iChannelGLO] = 0x06;
                             break;
                         case 5://Tracked
-                            j++;
+                            iGLOTracked++;
                             this._myChannelGLO_SNRs.iStatus[iChannelGLO] = 0x06;
                             break;
                     }
@@ -1161,8 +1160,8 @@ namespace CommonCode
 
                 if (bFill_BDS)
                 {
-                    // Same decoding again for BeiDou slot iChannelBDS, with the same status and j
-                    // handling as GLONASS.
+                    // Same decoding again for BeiDou slot iChannelBDS, with the same status handling
+                    // as GLONASS, counted in iBDSTracked.
                     this._myChannelBDS_SNRs.iElevation[iChannelBDS] = (int)RAD2DEG(BitConverter.ToInt16(packet, (iOffset + 1)) / 10000.0);
                     this._myChannelBDS_SNRs.iAzimuth[iChannelBDS] = (int)RAD2DEG(BitConverter.ToInt16(packet, (iOffset + 3)) / 10000.0);
                     this._myChannelBDS_SNRs.fL1SNR[iChannelBDS] = (float)((BitConverter.ToInt16(packet, (iOffset + 5)) / 100.0) - 30);
@@ -1174,25 +1173,25 @@ namespace CommonCode
                         this._myChannelBDS_SNRs.fL2SNR[iChannelBDS] = (((packet[iOffset + 11] & 0xF0) >> 4) * 2);
 
                         if (this._myChannelBDS_SNRs.fL2SNR[iChannelBDS] > 5) //Number of Satellites Tracked
-                            j++;
+                            iBDSTracked++;
                     }
 
                     switch ((packet[iOffset + 11] & 0x0F)) //unhealthy, Acquired,, 0 = used, 1 = unhealthy, 2 = acquired, 3 = available, 4 = erroneous, 5 = unavailable
                     {
                         case 1:
-                            j++;
+                            iBDSTracked++;
                             this._myChannelBDS_SNRs.iStatus[iChannelBDS] = 0x06;
                             break;
                         case 2://Tracked
-                            j++;
+                            iBDSTracked++;
                             this._myChannelBDS_SNRs.iStatus[iChannelBDS] = 0x06;
                             break;
                         case 4:// Used
-                            j++;
+                            iBDSTracked++;
                             this._myChannelBDS_SNRs.iStatus[iChannelBDS] = 0x06;
                             break;
                         case 5://Tracked
-                            j++;
+                            iBDSTracked++;
                             this._myChannelBDS_SNRs.iStatus[iChannelBDS] = 0x06;
                             break;
                     }
@@ -1204,19 +1203,12 @@ namespace CommonCode
                 iOffset += 12; // 12 bytes per sat
             }
 
-            // Stores j and, for GPS only, the SBAS counts. bFill_GPS is still true only when no
-            // GLONASS or BeiDou record appeared, so only one constellation's count changes per
-            // message.
-            if (bFill_GPS)
-            {
-                this._myGPSTracked = j;
-                iSBASSatellitesTracked = iSBASSatsTracked;
-                iSBASSatellitesUsed = iSBASSatsUsed;
-            }
-            else if (bFill_GLO)
-                this._myGLONASSTracked = j;
-            else if (bFill_BDS)
-                this._myBeiDouTracked = j;
+            // Stores each constellation's count, and the SBAS counts with GPS.
+            this._myGPSTracked = j;
+            iSBASSatellitesTracked = iSBASSatsTracked;
+            iSBASSatellitesUsed = iSBASSatsUsed;
+            this._myGLONASSTracked = iGLOTracked;
+            this._myBeiDouTracked = iBDSTracked;
         }
 
         /// <summary/>
@@ -1899,7 +1891,7 @@ namespace CommonCode
 
             if (LinkOutput == true)
             {
-                lock (TemporaryLinkOutputData)
+                lock (LinkOutputLock)
                 {
                     TemporaryLinkOutputData += str;
                 }
@@ -1921,6 +1913,7 @@ namespace CommonCode
         /// public and is not trimmed here, so it grows until its reader empties it.
         /// </summary>
         public String TemporaryLinkOutputData = "";
+        public readonly object LinkOutputLock = new object();
         private String _myLinkData = "";
         public String TerminalData { get { return _myTerminalData; } }
 
@@ -3048,7 +3041,7 @@ namespace CommonCode
         #region Public sLongitudeError
 
         /// <summary>
-        /// Same scaling as sLatitudeError, but both branches show up to two decimals.
+        /// Same scaling and decimals as sLatitudeError.
         /// </summary>
         public String sLongitudeError
         {
@@ -3070,7 +3063,7 @@ namespace CommonCode
                 }
                 else
                 {
-                    return ((double)((float)this._myfSigmaLon * tempPrecision)).ToString("0.##");
+                    return ((double)((float)this._myfSigmaLon * tempPrecision)).ToString("0.###");
                 }
             }
         }
@@ -3378,12 +3371,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._mydLatitude) - (Int32)Math.Abs(this._mydLatitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (Int32)this._mydLatitude + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
+                            return (this._mydLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLatitude) + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._mydLatitude) - (Int32)Math.Abs(this._mydLatitude)) * 60.0;
-                            return ((Int32)this._mydLatitude) + " " + Min.ToString("00.000000");
+                            return (this._mydLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLatitude) + " " + Min.ToString("00.000000");
                         }
                     default:
                         return this._mydLatitude.ToString("00.00000000");
@@ -3441,12 +3434,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._mydLongitude) - (Int32)Math.Abs(this._mydLongitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (Int32)this._mydLongitude + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
+                            return (this._mydLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLongitude) + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._mydLongitude) - (Int32)Math.Abs(this._mydLongitude)) * 60.0;
-                            return ((Int32)this._mydLongitude) + " " + Min.ToString("00.00000");
+                            return (this._mydLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLongitude) + " " + Min.ToString("00.00000");
                         }
                     default:
                         return this._mydLongitude.ToString("000.00000000");
@@ -5574,7 +5567,11 @@ namespace CommonCode
                 }
             }
         }
-        public bool edifOK { get; set; }
+        public bool edifOK
+        {
+            get { return this._myedifOK; }
+            set { this._myedifOK = value; }
+        }
         #endregion
 
 
@@ -5664,12 +5661,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myReferenceLatitude) - (Int32)Math.Abs(this._myReferenceLatitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (Int32)this._myReferenceLatitude + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return (this._myReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLatitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myReferenceLatitude) - (Int32)Math.Abs(this._myReferenceLatitude)) * 60.0;
-                            return ((Int32)this._myReferenceLatitude) + " " + Min.ToString("0#.######");
+                            return (this._myReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLatitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myReferenceLatitude.ToString("###.########");
@@ -5756,12 +5753,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myReferenceLongitude) - (Int32)Math.Abs(this._myReferenceLongitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (Int32)this._myReferenceLongitude + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return (this._myReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLongitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myReferenceLongitude) - (Int32)Math.Abs(this._myReferenceLongitude)) * 60.0;
-                            return ((Int32)this._myReferenceLongitude) + " " + Min.ToString("0#.######");
+                            return (this._myReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLongitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myReferenceLongitude.ToString("###.########");
@@ -5940,12 +5937,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myBaseReferenceLatitude) - (Int32)Math.Abs(this._myBaseReferenceLatitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (Int32)this._myBaseReferenceLatitude + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return (this._myBaseReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLatitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myBaseReferenceLatitude) - (Int32)Math.Abs(this._myBaseReferenceLatitude)) * 60.0;
-                            return ((Int32)this._myBaseReferenceLatitude) + " " + Min.ToString("0#.######");
+                            return (this._myBaseReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLatitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myBaseReferenceLatitude.ToString("###.########");
@@ -5979,12 +5976,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myBaseReferenceLongitude) - (Int32)Math.Abs(this._myBaseReferenceLongitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (Int32)this._myBaseReferenceLongitude + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return (this._myBaseReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLongitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myBaseReferenceLongitude) - (Int32)Math.Abs(this._myBaseReferenceLongitude)) * 60.0;
-                            return ((Int32)this._myBaseReferenceLongitude) + " " + Min.ToString("0#.######");
+                            return (this._myBaseReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLongitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myBaseReferenceLongitude.ToString("###.########");
@@ -6485,6 +6482,7 @@ namespace CommonCode
             this._myChannelGPS_SNRs.Initialize();
             this._myChannelGLO_SNRs.Initialize();
             this._myChannelBDS_SNRs.Initialize();
+            this._myChannelGAL_SNRs.Initialize();
             this._mySBASdata.Initialize();
 
             this.ReferenceSet = false;
