@@ -416,6 +416,7 @@ namespace CommonCode
             this.COGTAU = inConfig.COGTAU;
             this.CSEP = inConfig.CSEP;
             this.MoveBase = inConfig.MoveBase;
+            this.MOVEBAS = inConfig.MOVEBAS;
             this.FlipBoard = inConfig.FlipBoard;
             this.GyroAid = inConfig.GyroAid;
             this.HBias = inConfig.HBias;
