@@ -155,6 +155,12 @@ namespace CustomControls
             set { if (_myProgressBarColor3 != value) { _myProgressBarColor3 = value; this.Invalidate(); } }
         }
 
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            if (panelBars != null) { panelBars.Invalidate(); }
+        }
+
         private void panelBars_Paint(object sender, PaintEventArgs e)
         {
             //Paints the Progress Bar
@@ -169,6 +175,7 @@ namespace CustomControls
             BackbufferG = Graphics.FromImage(BackbufferBmp);
 
             // Fill background
+            backgroundBrush.Color = BackColor;
             BackbufferG.FillRectangle(backgroundBrush, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
 
             // Calculate bars width
@@ -182,7 +189,7 @@ namespace CustomControls
             // BAR 1
 
             brush = new SolidBrush(_myProgressBarColor1);
-            per = ((float)(_myValue1 - _myMinimum) / (float)(_myMaximum1 - _myMinimum));
+            per = (_myMaximum1 == _myMinimum) ? 0f : ((float)(_myValue1 - _myMinimum) / (float)(_myMaximum1 - _myMinimum));
 
             // Set the height of the new rectangle to the percentage of the
             // original height using the variable set as the percentage value.
@@ -205,7 +212,7 @@ namespace CustomControls
 
                 // Calculate the percentage by subtracting the minimum from the value
                 // and dividing that by the maximum minus the minimum.
-                per = (((float)(_myValue2 - _myMinimum) / (float)(_myMaximum2 - _myMinimum)));
+                per = (_myMaximum2 == _myMinimum) ? 0f : (((float)(_myValue2 - _myMinimum) / (float)(_myMaximum2 - _myMinimum)));
 
                 // Set the height of the new rectangle to the percentage of the
                 // original height using the variable set as the percentage value.
@@ -230,7 +237,7 @@ namespace CustomControls
 
                 // Calculate the percentage by subtracting the minimum from the value
                 // and dividing that by the maximum minus the minimum.
-                per = (((float)(_myValue3 - _myMinimum) / (float)(_myMaximum3 - _myMinimum)));
+                per = (_myMaximum3 == _myMinimum) ? 0f : (((float)(_myValue3 - _myMinimum) / (float)(_myMaximum3 - _myMinimum)));
 
                 // Set the height of the new rectangle to the percentage of the
                 // original height using the variable set as the percentage value.
@@ -286,6 +293,10 @@ namespace CustomControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (backgroundBrush != null))
+            {
+                backgroundBrush.Dispose();
             }
             base.Dispose(disposing);
         }
