@@ -77,6 +77,7 @@ namespace CustomControls
             backgroundBrush = new SolidBrush(BackColor);
 
             panelBars.Paint += new PaintEventHandler(panelBars_Paint);
+            this.Invalidated += delegate { panelBars.Invalidate(); };
         }
 
         #region paint functions
@@ -456,10 +457,10 @@ namespace CustomControls
 
         #region paint functions
         /// <summary>
-        /// Renders the whole gauge to an off-screen bitmap sized to this control's client area,
-        /// then copies that bitmap to the panel. All sizes come from the UserControl's
-        /// ClientRectangle and Width, not from panelBars. Each bar's height is (value - Minimum) /
-        /// (max - Minimum) of that height, measured up from the bottom, and each bar's width is the
+        /// Renders the whole gauge to an off-screen bitmap as wide as this control's client area and
+        /// as tall as panelBars, then copies that bitmap to the panel. Widths come from the
+        /// UserControl's ClientRectangle and Width, heights from panelBars. Each bar's height is
+        /// (value - Minimum) / (max - Minimum) of that height, measured up from the bottom, and each bar's width is the
         /// client width times 1, .5 or .33.
         /// </summary>
         void panelBars_Paint(object sender, PaintEventArgs e)
@@ -467,13 +468,14 @@ namespace CustomControls
             Graphics foreground = e.Graphics;
 
             //Create a temporaray bitmap and graphics.
-            Bitmap bmpNew = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height);
+            Bitmap bmpNew = new Bitmap(this.ClientRectangle.Width, panelBars.ClientRectangle.Height);
             Graphics grNew = Graphics.FromImage(bmpNew);
 
 
             //Paint the background on its own bitmap and copy to the control.
+            backgroundBrush.Color = BackColor;
             grNew.FillRectangle(backgroundBrush, 0, 0,
-                this.ClientRectangle.Width, this.ClientRectangle.Height);
+                this.ClientRectangle.Width, panelBars.ClientRectangle.Height);
 
             // Paint the bars
             double ratioWidthToDraw = 1;
@@ -488,13 +490,13 @@ namespace CustomControls
 
             SolidBrush brush;
             brush = new SolidBrush(_myProgressBarColor1);
-            // At the default 28 by 80 size, Value1 50 with a range of 0 to 100 gives a proportion
-            // of 0.5, a height of 40, a Y of 40 and a width of 14. The bar therefore fills the
+            // At the default 28-pixel width and 62-pixel panel height, Value1 50 with a range of 0
+            // to 100 gives a proportion of 0.5, a height of 31, a Y of 31 and a width of 14. The bar therefore fills the
             // lower half of the left side.
-            float proportion = (float)(_myValue1 - _myMinimum) / (float)(_myMaximum1 - _myMinimum);
+            float proportion = (_myMaximum1 == _myMinimum) ? 0f : (float)(_myValue1 - _myMinimum) / (float)(_myMaximum1 - _myMinimum);
             Rectangle rect = ClientRectangle;
-            rect.Height = (int)(rect.Height * proportion);
-            rect.Y = ClientRectangle.Height - rect.Height;
+            rect.Height = (int)(panelBars.ClientRectangle.Height * proportion);
+            rect.Y = panelBars.ClientRectangle.Height - rect.Height;
             rect.Width = (int)(rect.Width * ratioWidthToDraw);
             grNew.FillRectangle(brush, rect);
             brush.Dispose();
@@ -502,13 +504,13 @@ namespace CustomControls
             if (_myBars >= 2)
             {
                 brush = new SolidBrush(_myProgressBarColor2);
-                proportion = (float)(_myValue2 - _myMinimum) / (float)(_myMaximum2 - _myMinimum);
+                proportion = (_myMaximum2 == _myMinimum) ? 0f : (float)(_myValue2 - _myMinimum) / (float)(_myMaximum2 - _myMinimum);
                 rect = ClientRectangle;
-                rect.Height = (int)(rect.Height * proportion);
-                rect.Y = ClientRectangle.Height - rect.Height;
+                rect.Height = (int)(panelBars.ClientRectangle.Height * proportion);
+                rect.Y = panelBars.ClientRectangle.Height - rect.Height;
                 rect.Width = (int)(rect.Width * ratioWidthToDraw);
-                // Shifts the second bar right by one bar width, so Value2 25 gives a height of 20
-                // at Y 60, starting at X 14.
+                // Shifts the second bar right by one bar width, so Value2 25 gives a height of 15
+                // at Y 47, starting at X 14.
                 rect.X += (int)(this.Width * ratioWidthToDraw);
                 grNew.FillRectangle(brush, rect);
                 brush.Dispose();
@@ -517,10 +519,10 @@ namespace CustomControls
             if (_myBars >= 3)
             {
                 brush = new SolidBrush(_myProgressBarColor3);
-                proportion = (float)(_myValue3 - _myMinimum) / (float)(_myMaximum3 - _myMinimum);
+                proportion = (_myMaximum3 == _myMinimum) ? 0f : (float)(_myValue3 - _myMinimum) / (float)(_myMaximum3 - _myMinimum);
                 rect = ClientRectangle;
-                rect.Height = (int)(rect.Height * proportion);
-                rect.Y = ClientRectangle.Height - rect.Height;
+                rect.Height = (int)(panelBars.ClientRectangle.Height * proportion);
+                rect.Y = panelBars.ClientRectangle.Height - rect.Height;
                 rect.Width = (int)(rect.Width * ratioWidthToDraw);
                 // The offset is twice the truncated bar width. With three bars on 28 pixels, each
                 // bar is (int)9.24 = 9 wide and the third bar starts at 18.
@@ -533,9 +535,9 @@ namespace CustomControls
             Pen blackpen = new Pen(Color.DarkGray, 1);
             Pen whitepen = new Pen(Color.White, 1);
             grNew.DrawLine(blackpen, ClientRectangle.Left, ClientRectangle.Top, (int)(ClientRectangle.Width - blackpen.Width), ClientRectangle.Top);
-            grNew.DrawLine(blackpen, ClientRectangle.Left, ClientRectangle.Top, ClientRectangle.Left, (int)(ClientRectangle.Height - blackpen.Width));
-            grNew.DrawLine(whitepen, ClientRectangle.Left, (int)(ClientRectangle.Height - whitepen.Width), (int)(ClientRectangle.Width - whitepen.Width), (int)(ClientRectangle.Height - whitepen.Width));
-            grNew.DrawLine(whitepen, (int)(ClientRectangle.Width - whitepen.Width), ClientRectangle.Top, (int)(ClientRectangle.Width - whitepen.Width), (int)(ClientRectangle.Height - whitepen.Width));
+            grNew.DrawLine(blackpen, ClientRectangle.Left, ClientRectangle.Top, ClientRectangle.Left, (int)(panelBars.ClientRectangle.Height - blackpen.Width));
+            grNew.DrawLine(whitepen, ClientRectangle.Left, (int)(panelBars.ClientRectangle.Height - whitepen.Width), (int)(ClientRectangle.Width - whitepen.Width), (int)(panelBars.ClientRectangle.Height - whitepen.Width));
+            grNew.DrawLine(whitepen, (int)(ClientRectangle.Width - whitepen.Width), ClientRectangle.Top, (int)(ClientRectangle.Width - whitepen.Width), (int)(panelBars.ClientRectangle.Height - whitepen.Width));
             blackpen.Dispose();
             whitepen.Dispose();
 
@@ -543,6 +545,7 @@ namespace CustomControls
             // than being built up on screen.
             foreground.DrawImage(bmpNew, 0, 0);
             grNew.Dispose();
+            bmpNew.Dispose();
         }
 
         #endregion
@@ -552,6 +555,10 @@ namespace CustomControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (backgroundBrush != null))
+            {
+                backgroundBrush.Dispose();
             }
             base.Dispose(disposing);
         }
