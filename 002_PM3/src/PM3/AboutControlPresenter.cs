@@ -11,6 +11,8 @@ namespace PM3
         CommonCode.GPSDatabase db = CommonCode.GPSDatabase.Instance;
         Timer timer1 = new Timer();
         bool TimerEnabled;
+        Font boldFont;
+        Font regularFont;
 
         public AboutControlPresenter(IAboutControlView View)
         {
@@ -32,6 +34,19 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
+            if (boldFont != null)
+            {
+                boldFont.Dispose();
+                boldFont = null;
+            }
+            if (regularFont != null)
+            {
+                regularFont.Dispose();
+                regularFont = null;
+            }
         }
 
         void OnWriteLine(string str)
@@ -61,24 +76,29 @@ namespace PM3
             {
                 view.labelPocketMaxVersionInfo_Text = "";
                 view.labelPocketMaxVersionInfo_Text += " v" + this.GetType().Assembly.GetName().Version.ToString();
+                if (boldFont == null)
+                {
+                    boldFont = new Font(view.labelApplication1_Font.Name, view.labelApplication1_Font.Size, FontStyle.Bold);
+                    regularFont = new Font(view.labelApplication2_Font.Name, view.labelApplication2_Font.Size, FontStyle.Regular);
+                }
                 if (db.iInUseApplicationNumber == 1)
                 {
-                    view.labelApplication1_Font = new Font(view.labelApplication1_Font.Name, view.labelApplication1_Font.Size, FontStyle.Bold);
-                    view.textBoxApplication1_Font = new Font(view.labelApplication1_Font.Name, view.labelApplication1_Font.Size, FontStyle.Bold);
+                    view.labelApplication1_Font = boldFont;
+                    view.textBoxApplication1_Font = boldFont;
                     view.textBoxApplication1_BackColor = System.Drawing.Color.LightGreen;
-                    view.labelApplication2_Font = new Font(view.labelApplication2_Font.Name, view.labelApplication2_Font.Size, FontStyle.Regular);
-                    view.textBoxApplication2_Font = new Font(view.labelApplication2_Font.Name, view.labelApplication2_Font.Size, FontStyle.Regular);
+                    view.labelApplication2_Font = regularFont;
+                    view.textBoxApplication2_Font = regularFont;
                     view.textBoxApplication2_BackColor = System.Drawing.Color.White;
                     view.textBoxApplication1_Text = db.InUseApplicationName + " " + db.InUseAppFWVersion;
                     view.textBoxApplication2_Text = db.OtherApplicationName + " " + db.OtherAppFWVersion;
                 }
                 else
                 {
-                    view.labelApplication1_Font = new Font(view.labelApplication2_Font.Name, view.labelApplication2_Font.Size, FontStyle.Regular);
-                    view.textBoxApplication1_Font = new Font(view.labelApplication2_Font.Name, view.labelApplication2_Font.Size, FontStyle.Regular);
+                    view.labelApplication1_Font = regularFont;
+                    view.textBoxApplication1_Font = regularFont;
                     view.textBoxApplication1_BackColor = System.Drawing.Color.White;
-                    view.labelApplication2_Font = new Font(view.labelApplication1_Font.Name, view.labelApplication1_Font.Size, FontStyle.Bold);
-                    view.textBoxApplication2_Font = new Font(view.labelApplication1_Font.Name, view.labelApplication1_Font.Size, FontStyle.Bold);
+                    view.labelApplication2_Font = boldFont;
+                    view.textBoxApplication2_Font = boldFont;
                     view.textBoxApplication2_BackColor = System.Drawing.Color.LightGreen;
                     view.textBoxApplication1_Text = db.OtherApplicationName + " " + db.OtherAppFWVersion;
                     view.textBoxApplication2_Text = db.InUseApplicationName + " " + db.InUseAppFWVersion;
