@@ -189,7 +189,7 @@ namespace PM3
                 if (this.textBoxRxSubscriptions.Text != value)
                 {
                     this.textBoxRxSubscriptions.Text = value;
-                    if (this.textBoxRxSubscriptions.Text.Length > 25)
+                    if (this.textBoxRxSubscriptions.Text.Length > 25 && !this.textBoxRxSubscriptions.Multiline)
                     {
                         this.textBoxRxSubscriptions.Top -= 21;
                         this.textBoxRxSubscriptions.Height += 20;
