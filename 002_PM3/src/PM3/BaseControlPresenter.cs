@@ -102,13 +102,19 @@ namespace PM3
                     (db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "L2P") ||
                     (db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "L5"))
                 {
-                    ++gps;
+                    if (!db.OriginalRxConfig.SignalGetList[i].bInclude)
+                    {
+                        ++gps;
+                    }
                 }
 
                 if ((db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "G1") ||
                     (db.OriginalRxConfig.SignalGetList[i].sName.ToUpper() == "G2"))
                 {
-                    ++glonass;
+                    if (!db.OriginalRxConfig.SignalGetList[i].bInclude)
+                    {
+                        ++glonass;
+                    }
                 }
             }
 
@@ -365,9 +371,9 @@ namespace PM3
                     dPositionAveHgt = db.dPositionAveHgt / db.iPositionAveCount;
                     int intDegrees;
                     intDegrees = (int)Math.Abs(dPositionAveLat) / 100;
-                    dPositionAveLat = intDegrees + (Math.Abs(dPositionAveLat) - (intDegrees * 100)) / 60.0;
+                    dPositionAveLat = Math.Sign(dPositionAveLat) * (intDegrees + (Math.Abs(dPositionAveLat) - (intDegrees * 100)) / 60.0);
                     intDegrees = (int)Math.Abs(dPositionAveLon) / 100;
-                    dPositionAveLon = intDegrees + (Math.Abs(dPositionAveLon) - (intDegrees * 100)) / 60.0;
+                    dPositionAveLon = Math.Sign(dPositionAveLon) * (intDegrees + (Math.Abs(dPositionAveLon) - (intDegrees * 100)) / 60.0);
                     db.AddPointToBaseList(dPositionAveLat.ToString("##.########"), dPositionAveLon.ToString("###.########"), dPositionAveHgt.ToString("#.###"), "$JRTK,1,OTHER");
 
                     SetupBaseReferenceInfo();
@@ -420,9 +426,9 @@ namespace PM3
                 {
                     view.labelBaseStatus_Text = db.sBaseReferenceStatus;
                 }
-                else
+                else if (db.sBaseReferenceStatus == "")
                 {
-                    db.sBaseReferenceStatus = "";
+                    db.sBaseReferenceStatus = view.labelBaseStatus_Text;
                 }
 
 
@@ -620,7 +626,7 @@ namespace PM3
             }
 
             db.bSupressNextRTK1 = true;
-            OnWriteLine("$JRTK,1," + dBaseLatitude.ToString("#.########") + "," + dBaseLongitude.ToString("#.########") + "," + fBaseHeight.ToString("#.###"));
+            OnWriteLine("$JRTK,1," + dBaseLatitude.ToString("#.########", cr.defaultNFI) + "," + dBaseLongitude.ToString("#.########", cr.defaultNFI) + "," + fBaseHeight.ToString("#.###", cr.defaultNFI));
 
             Thread.Sleep(250);
 
@@ -732,7 +738,7 @@ namespace PM3
         {
             if (view.numericUpDownBaseCoords_Value > db.BaseKnownCoordinatesList.Length)
             {
-                view.numericUpDownBaseCoords_Value = db.BaseKnownCoordinatesList.Length - 1;
+                view.numericUpDownBaseCoords_Value = db.BaseKnownCoordinatesList.Length;
             }
 
             if (view.numericUpDownBaseCoords_Value == 1)
@@ -911,6 +917,12 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
+            timerAve.Stop();
+            timerAve.Tick -= new EventHandler(timerAve_Tick);
+            timerAve.Dispose();
         }
     }
 }
