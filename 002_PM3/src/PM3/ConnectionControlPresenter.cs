@@ -449,6 +449,7 @@ namespace PM3
                     view.labelStatusLine2_Text = "";
                     view.labelStatusLine3_Text = "";
                     view.SerialConnection.Stream.Close();
+                    view.HideControlButtons();
                 }
             }
             else
@@ -476,6 +477,7 @@ namespace PM3
                     view.labelStatusLine2_Text = "";
                     view.labelStatusLine3_Text = "";
                     view.SerialConnection.Stream.Close();
+                    view.HideControlButtons();
                 }
             }
         }
