@@ -3,8 +3,8 @@
  * shared GPSDatabase; after that, a 5000 ms timer sends $JRAD,1 over the serial stream and copies
  * the database's status text and LED image into the view. Each of the five buttons writes its own
  * $JRAD command, clears edifOK, sets a status message and calls the tick at once. The new message
- * therefore shows without waiting, and a $JRAD,1 follows straight after the command. Disposal only
- * clears TimerEnabled.
+ * therefore shows without waiting, and a $JRAD,1 follows straight after the command. Disposal
+ * clears TimerEnabled and stops and disposes the timer.
  */
 using System;
 using System.Windows.Forms;
@@ -65,6 +65,9 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Enabled = false;
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
         private void OnWriteLine(string str)
