@@ -93,6 +93,21 @@ namespace PM3
         {
             // From now on every tick returns without touching the view.
             TimerEnabled = false;
+            timer1.Enabled = false;
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
+            if (whiteBrush != null)
+            {
+                whiteBrush.Dispose();
+                yellowBrush.Dispose();
+                grayBrush.Dispose();
+                backgroundBrush.Dispose();
+                blackPen.Dispose();
+                whitePen.Dispose();
+                blackPen2.Dispose();
+                orangePen.Dispose();
+                bluePen.Dispose();
+            }
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -200,7 +215,8 @@ namespace PM3
                 int x1 = Convert.ToInt32(w / 2) + Convert.ToInt32(radius * Math.Sin(angle));
                 int y1 = Convert.ToInt32(h / 2) + Convert.ToInt32(radius * Math.Cos(angle));
 
-                g1.DrawLine(new Pen(Color.Red, 1), Convert.ToInt16(w / 2), Convert.ToInt16(h / 2), x1, y1);
+                using (Pen redPen = new Pen(Color.Red, 1))
+                    g1.DrawLine(redPen, Convert.ToInt16(w / 2), Convert.ToInt16(h / 2), x1, y1);
 
             }
 
@@ -282,6 +298,14 @@ namespace PM3
             // The finished bitmap reaches the panel in one call, so the dial is never seen half
             // drawn.
             g.DrawImage(bitmap, 0, 0);
+
+            tinyFont.Dispose();
+            sfRight.Dispose();
+            sfCenter.Dispose();
+            blackBrush.Dispose();
+            blueBrush.Dispose();
+            g1.Dispose();
+            bitmap.Dispose();
         }
 
         private void view_panelVectorDashboardROTPaint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -372,6 +396,12 @@ namespace PM3
             g1.DrawLine(blackPen2, r.X + r.Width / 2, r.Y + r.Height / 2, x2, y2);
 
             g.DrawImage(bitmap, 0, 0);
+
+            tinyFont.Dispose();
+            sfCenter.Dispose();
+            blueBrush.Dispose();
+            g1.Dispose();
+            bitmap.Dispose();
         }
 
         private void view_panelVectorDashboardSpeedPaint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -478,6 +508,12 @@ namespace PM3
             catch (Exception) { }
 
             g.DrawImage(bitmap, 0, 0);
+
+            tinyFont.Dispose();
+            sfCenter.Dispose();
+            blueBrush.Dispose();
+            g1.Dispose();
+            bitmap.Dispose();
         }
     }
 }
