@@ -199,7 +199,7 @@ namespace PM3
 
                 // Both listed rates, 600 and 1200, pass. Typed values outside 300–2400 bps or
                 // 1500–1600 MHz send nothing.
-                if ((baud < 2400) && (baud > 300) && (freq > 1500) && (freq < 1600))
+                if ((baud <= 2400) && (baud >= 300) && (freq > 1500) && (freq < 1600))
                 {
                     freq *= 1000.0;	// Convert to kHz in string
                     _myConnection.Stream.WriteLine("$JDIFFX,INCLUDE,ATLAS\r\n");
