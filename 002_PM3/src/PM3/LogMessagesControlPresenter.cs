@@ -136,6 +136,9 @@ namespace PM3
                 fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo("C:\\Program Files\\Example Navigation Co\\Rinex Converter\\RinexDesktop.exe");
             }
 
+            if (fileVersionInfo == null)
+                return;
+
             if (CompareVersionNumber(fileVersionInfo.FileVersion, ToolLatestVersion) > 0)
             {
                 if (MessageBox.Show("New version of Rinex Converter available for update on Link:\r\n https://pribetro.com/Resources-Support/Software \r\n \"OK\" to continue using the old version.",
@@ -211,15 +214,18 @@ namespace PM3
         {
             int iPosition = 0;
             int iHtmlPosition;
+            System.Net.HttpWebResponse response = null;
+            Stream dataStream = null;
+            StreamReader reader = null;
 
             try
             {
                 System.Net.WebRequest webRequest = System.Net.WebRequest.Create(URL);
                 webRequest.Timeout = 5000;
                 webRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
-                System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)webRequest.GetResponse();
-                Stream dataStream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(dataStream, Encoding.Default);
+                response = (System.Net.HttpWebResponse)webRequest.GetResponse();
+                dataStream = response.GetResponseStream();
+                reader = new StreamReader(dataStream, Encoding.Default);
                 string responseFromServer = reader.ReadToEnd();
                 
                 while(true)
@@ -235,7 +241,7 @@ namespace PM3
                         if (str.ToUpper().IndexOf("DESKTOP") > 0)
                         {
                             int iVer = str.ToUpper().IndexOf("V");
-                            string pattern = @"\d+.\d+.\d"; // find the version number 4.0.4 etc
+                            string pattern = @"\d+.\d+.\d+"; // find the version number 4.0.4 etc
                             System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(str, pattern);
 
                             if (match.Success)
@@ -267,6 +273,12 @@ namespace PM3
                 return null;
             }
             catch (Exception) { return null; }
+            finally
+            {
+                if (reader != null) reader.Close();
+                if (dataStream != null) dataStream.Close();
+                if (response != null) response.Close();
+            }
         }
 
         void view_buttonBrowseClick(object sender, EventArgs e)
@@ -396,10 +408,27 @@ namespace PM3
                             WriteOutLoggingRxConfigCommands();
                         }
                     }
+                    else if (db.bIsCANreceiver)
+                    {
+                        bReadyToWriteCANdata = true;
+                    }
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "LogMessagesControlPresenter Error");
+                    bReadyToWriteCANdata = false;
+                    if (fileStream != null)
+                    {
+                        fileStream.Close();
+                        fileStream = null;
+                    }
+                    timerAutoFiles.Enabled = false;
+                    db.LoggingData = false;
+                    stopWatch.Stop();
+                    view.pictureBoxLogging_Image = PM3.Properties.Resources.grey_indicator;
+                    view.buttonLogMessages_Enabled = true;
+                    view.Update();
+                    return;
                 }
 
                 view.buttonLogMessages_Text = "Stop";
@@ -1086,6 +1115,8 @@ namespace PM3
             }
             db.LoggingData = false;
             TimerEnabled = false;
+            timer1.Enabled = false;
+            timerAutoFiles.Enabled = false;
             view.SerialConnection.Processor.NewASCIIData -= new CommonCode.NMEADataEventArgs(processor_NewASCIIData);
             view.SerialConnection.Processor.NewBinaryData -= new CommonCode.BinaryDataEventArgs(processor_NewBinaryData);
             view.SerialConnection.Processor.NewCorrectionsData -= new CommonCode.CorrectionDataEventArgs(processor_NewCorrectionsData);
