@@ -340,7 +340,8 @@ namespace PM3
 					string rx_HeaderFilename = rx_LocalDirectory + @"\rinex_header.txt";
 					try
 					{
-						System.IO.StreamWriter sw = new System.IO.StreamWriter(rx_HeaderFilename);
+						using (System.IO.StreamWriter sw = new System.IO.StreamWriter(rx_HeaderFilename))
+						{
 						sw.WriteLine(textBoxRinexSiteName.Text.PadRight(60, ' ') + "MARKER NAME".PadRight(20, ' '));
 						sw.WriteLine(textBoxRinexSiteNumber.Text.PadRight(60, ' ') + "MARKER NUMBER".PadRight(20, ' '));
 						sw.WriteLine(outOB_Agc.PadRight(60, ' ') + "OBSERVER / AGENCY".PadRight(20, ' '));
@@ -350,6 +351,7 @@ namespace PM3
 						sw.WriteLine(this.db.XYZCoordinates.PadRight(60, ' ') + "APPROX POSITION XYZ".PadRight(20, ' '));
 						sw.Flush();
 						sw.Close();
+						}
 						rx_Arguments += " -Hrinex_header.txt";
 					}
 					catch (Exception)
