@@ -1205,6 +1205,8 @@ namespace PM3
                 {
                     this.ShowConnectionControl();
                 }
+                this.SaveSettingsFrmControl.ResetControls -= new EventHandler(this.SaveSettingsFrmControl_ResetControls);
+                this.SaveSettingsFrmControl.Dispose();
             }
         }
 
