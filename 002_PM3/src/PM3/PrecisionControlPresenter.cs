@@ -59,6 +59,13 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Enabled = false;
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
+            whiteBrush.Dispose(); yellowBrush.Dispose(); grayBrush.Dispose(); greenBrush.Dispose();
+            orangeBrush.Dispose(); GLONASSBrush.Dispose(); backgroundBrush.Dispose();
+            blackPen.Dispose(); whitePen.Dispose(); yellowPen.Dispose();
+            altErrorPen.Dispose(); latErrorPen.Dispose(); lonErrorPen.Dispose();
         }
 
         void view_comboBoxPrecisionProbabilitySelectedIndexChanged(object sender, EventArgs e)
@@ -189,6 +196,8 @@ namespace PM3
 
             g.DrawRectangle(blackPen, rect);
             graphics.DrawImage(bmp, 0, 0);
+            g.Dispose();
+            bmp.Dispose();
 
         }
 
