@@ -20,7 +20,7 @@ namespace PM3
 
                 foreach (string arg in args)
                 {
-                    if (arg.StartsWith("/v") && arg[2] == 'N')
+                    if (arg.StartsWith("/v") && arg.Length > 2 && arg[2] == 'N')
                         checkFirmware = false;
                 }
 
