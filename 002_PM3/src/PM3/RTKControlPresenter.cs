@@ -3,8 +3,8 @@
  * After the view reports it has loaded, a Windows Forms timer ticks every 5000 ms. When NTRIP is
  * inactive or the distance is still zero, and RTK is authorized, each tick first sends $JRTK,18
  * over the view's serial stream. The distance combo box index is saved to the registry handler on
- * every change and restored on load. Disposal only clears TimerEnabled, so the timer keeps firing
- * but each tick does nothing.
+ * every change and restored on load. Disposal clears TimerEnabled and stops and disposes the
+ * timer.
  */
 using System;
 using System.Windows.Forms;
@@ -71,6 +71,9 @@ namespace PM3
         private void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
     }
 }
