@@ -25,7 +25,7 @@ namespace PM3
 
         /// <summary>
         /// Every tick checks this gate first. Clearing it on dispose stops the work done in ticks,
-        /// but the timer itself stays enabled.
+        /// and the timer itself is stopped and disposed there too.
         /// </summary>
         private bool TimerEnabled = false;
 
@@ -61,6 +61,9 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= new EventHandler(timer1_Tick);
+            timer1.Dispose();
         }
 
         #region properties
