@@ -1166,8 +1166,8 @@ namespace PM3
 		/// </summary>
 		public bool labelAboveMask_Visible
 		{
-			get { return labelTotalUsed.Visible; }
-			set { labelTotalUsed.Visible = value; }
+			get { return labelTracked.Visible; }
+			set { labelTracked.Visible = value; }
 		}
 		/// <summary>
 		/// Gets and specifies the visibility of the control in the interface.
