@@ -107,6 +107,9 @@ namespace PM3
         void view_ControlDisposed(object sender, EventArgs e)
         {
             TimerEnabled = false;
+            timer1.Stop();
+            timer1.Tick -= timer1_Tick;
+            timer1.Dispose();
         }
 
         void view_SatelliteDataChanged(object sender, EventArgs e)
@@ -900,6 +903,8 @@ namespace PM3
                 }
             }
             ooo.DrawImage(OffscreenBitmap, 0, 0);
+            OffscreenGraphics.Dispose();
+            OffscreenBitmap.Dispose();
         }
     }
 }
