@@ -35,8 +35,8 @@ namespace PM3
             else
             {
                 pictureBoxSplash.Image = Properties.Resources.PribeTro_SplashScreen_Logo_640x480_VGA;
-                pictureBoxSplash.Width = Properties.Resources.PribeTro_SplashScreen_Logo_640x480_VGA.Width;
-                pictureBoxSplash.Height = Properties.Resources.PribeTro_SplashScreen_Logo_640x480_VGA.Height;
+                pictureBoxSplash.Width = pictureBoxSplash.Image.Width;
+                pictureBoxSplash.Height = pictureBoxSplash.Image.Height;
                 this.Width = pictureBoxSplash.Width;
                 this.Height = pictureBoxSplash.Height;
             }
