@@ -1,6 +1,6 @@
 /*
  * Runs callbacks on the thread that last read Current, through a hidden control created there.
- * Each read replaces the shared static control, so every instance targets the newest one; Post
+ * A read on another thread replaces the shared static control, so every instance targets the newest one; Post
  * queues a callback, while Send waits for it to finish.
  */
 using System;
@@ -19,6 +19,11 @@ namespace PM3
         {
             get
             {
+                Control previous = contextControl;
+                if (previous != null && previous.IsHandleCreated && !previous.InvokeRequired && context != null)
+                {
+                    return context;
+                }
                 context = new SynchronizationContext();
                 contextControl = new System.Windows.Forms.Control();
                 // Reading Handle creates the window handle now, which ties the control to this
