@@ -89,7 +89,7 @@ namespace PribeTro.FileValidation
 
         private byte[] abyLoaderHeaderImx6 = {40, 240, 159, 229, 40, 240, 159, 229, 40, 240, 159, 229, 40, 240, 159, 229, 
 												40, 240, 159, 229, 40, 240, 159, 229, 40, 240, 159, 229, 40, 240, 159, 229, 
-												0x49, 0x4D, 0x58, 0x6
+												0x49, 0x4D, 0x58, 0x36
 											};//.EA-IMX6 
 
         // look for the app version marker and the hardware marker in the App file itself
