@@ -140,10 +140,14 @@ namespace PribeTro.ReceiverInterface
     /// </summary>
     protected eReceiverPort_Status eReceiverStatus;
     /// <summary>
-    /// Program type last applied by the two receiver upgrade-version getters, which both compare
-    /// against it and update it.
+    /// Program type last applied by GetReceiverUpgradeVersion, which compares against it and
+    /// updates it.
     /// </summary>
     protected RightARM.eRightARM_ProgramType eProgType;
+    /// <summary>
+    /// Program type last applied by GetReceiverOtherUpgradeVersion, kept apart from eProgType.
+    /// </summary>
+    private RightARM.eRightARM_ProgramType eProgTypeOther;
 
     /// <summary>
     /// Only rxTimeout is created here, with the System.Timers.Timer default Interval of 100 ms.
@@ -449,18 +453,18 @@ namespace PribeTro.ReceiverInterface
     }
 
     /// <summary>
-    /// Same slot-digit rewrite as GetReceiverUpgradeVersion, checking and updating the same
-    /// eProgType.
+    /// Same slot-digit rewrite as GetReceiverUpgradeVersion, checking and updating its own
+    /// eProgTypeOther.
     /// </summary>
     public string GetReceiverOtherUpgradeVersion()
     {
       if ((raProgrammer.Active)
-      && (raProgrammer.GetProgrammingApp() != eProgType)
+      && (raProgrammer.GetProgrammingApp() != eProgTypeOther)
       && (sReceiverOtherUpgradeVersion.Length != 0)
       )
       {
         sReceiverOtherUpgradeVersion = sReceiverOtherUpgradeVersion.Substring(0, sReceiverOtherUpgradeVersion.Length - 2) + (raProgrammer.GetProgrammingApp() == RightARM.eRightARM_ProgramType.Receiver_1 ? "1" : "2") + ")";
-        eProgType = raProgrammer.GetProgrammingApp();
+        eProgTypeOther = raProgrammer.GetProgrammingApp();
       }
 
 
