@@ -450,6 +450,7 @@ namespace PribeTro.RxCANPort
         int iRadioRetryCount;
         uint m_uiFileSequenceID;
         TPCANMsg canTxMsg;
+        private readonly object oStateLock = new object();
 
         //These are all the private delegates for dealing with the CAN protocol on the receiver
 
@@ -1241,7 +1242,7 @@ namespace PribeTro.RxCANPort
                         canTxMsg.DATA[2 + i] = bData[i];
                     }
                 }
-                for (; i < 5; i++)
+                for (; i < 6; i++)
                 {
                     canTxMsg.DATA[2 + i] = 0x00;
                 }
@@ -1871,6 +1872,7 @@ namespace PribeTro.RxCANPort
 
         private void rxStateTimer_Elapsed(Object sender, System.Timers.ElapsedEventArgs e)
         {
+            lock (oStateLock)
             switch (this.eReceiverStatus)
             {
                 case eReceiverPort_Status._Idle:
@@ -2280,11 +2282,14 @@ namespace PribeTro.RxCANPort
 
         private void startNextQuery()
         {
-            rxStateTimer.Dispose();
-            rxStateTimer = new System.Timers.Timer(500);
-            rxStateTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.rxStateTimer_Elapsed);
-            rxStateTimer.Enabled = false;
-            rxStateTimer_Elapsed(null, null);
+            lock (oStateLock)
+            {
+                rxStateTimer.Dispose();
+                rxStateTimer = new System.Timers.Timer(500);
+                rxStateTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.rxStateTimer_Elapsed);
+                rxStateTimer.Enabled = false;
+                rxStateTimer_Elapsed(null, null);
+            }
         }
 
         private void rxReadTimer_Elapsed(Object sender, System.Timers.ElapsedEventArgs e)
@@ -3186,7 +3191,7 @@ namespace PribeTro.RxCANPort
         public List<string> GetValidAutoSearchRates()
         {
             List<string> lsReturn = new List<string>();
-            if (PM3.Properties.Settings.Default.LastCANBaudRate == 1)
+            if (PM3.Properties.Settings.Default.LastCANBaudRate == 0)
             {
                 lsReturn.Add("500kbps");
                 lsReturn.Add("250kbps");
