@@ -139,24 +139,28 @@ namespace VersionControl
 								".msi";
 
 							WebRequest webRequest = WebRequest.Create(Url);
-							HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
-							if (response.StatusDescription == "OK")
+							using (HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse())
 							{
-								System.Diagnostics.Process.Start(Url);
-								bExitForNewVersion = true;
-								return bNewerVersion;
-							}
-							else
-							{
-								System.Windows.Forms.MessageBox.Show(response.StatusDescription, "Download Failure");
+								if (response.StatusDescription == "OK")
+								{
+									System.Diagnostics.Process.Start(Url);
+									bExitForNewVersion = true;
+									return bNewerVersion;
+								}
+								else
+								{
+									System.Windows.Forms.MessageBox.Show(response.StatusDescription, "Download Failure");
+								}
 							}
 						}
 					}
-					catch (System.IO.IOException)
+					catch (System.IO.IOException ex)
 					{
+						System.Windows.Forms.MessageBox.Show(ex.Message, "Download Failure");
 					}
-					catch (System.Exception)
+					catch (System.Exception ex)
 					{
+						System.Windows.Forms.MessageBox.Show(ex.Message, "Download Failure");
 					}
 				}
 			}
@@ -203,10 +207,11 @@ namespace VersionControl
 
 			sMsg += "------------------------------------------\r\n";
 			bool bRetVal = false;
+			System.Net.Mail.SmtpClient SmtpMail = null;
 			try
 			{
 				Message.Body = sMsg;
-				System.Net.Mail.SmtpClient SmtpMail = new System.Net.Mail.SmtpClient("smtp.office365.com", 587);
+				SmtpMail = new System.Net.Mail.SmtpClient("smtp.office365.com", 587);
 				
 				SmtpMail.Credentials = new System.Net.NetworkCredential("scanner@vendor.example", "<SMTP_PASSWORD>");
 				SmtpMail.EnableSsl = true;
@@ -218,6 +223,14 @@ namespace VersionControl
 			}
 			catch (System.Exception)
 			{
+			}
+			finally
+			{
+				if (SmtpMail != null)
+				{
+					SmtpMail.Dispose();
+				}
+				Message.Dispose();
 			}
 			return bRetVal;
 		}
