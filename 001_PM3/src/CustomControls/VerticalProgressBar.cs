@@ -329,6 +329,12 @@ namespace CustomControls
 
 		---------------------------------------------------------------------------------
 		===============================================================================*/
+		protected override void OnInvalidated(System.Windows.Forms.InvalidateEventArgs e)
+		{
+			base.OnInvalidated(e);
+			if (panelBars != null) panelBars.Invalidate();
+		}
+
 		private void panelBars_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			System.Drawing.Graphics g = e.Graphics;
@@ -337,6 +343,7 @@ namespace CustomControls
 			Bitmap backBuffer = new Bitmap (rect.Width, this.ClientRectangle.Height);
 			Graphics backGraphics = Graphics.FromImage(backBuffer);
 
+			backgroundBrush.Color = this.BackColor;
 			backGraphics.FillRectangle(backgroundBrush, 0, 0, this.ClientRectangle.Width, this.ClientRectangle.Height);
 
 			double barWidth = 1.0;
@@ -352,7 +359,7 @@ namespace CustomControls
 			SolidBrush barBrush = new SolidBrush(_myProgressBarColor1);
 			
 			//Calculate area for drawing the progress bar.
-			float percent = ((float)(_myValue1-_myMinimum) / (float)(_myMaximum1 - _myMinimum));
+			float percent = (_myMaximum1 == _myMinimum) ? 0f : ((float)(_myValue1-_myMinimum) / (float)(_myMaximum1 - _myMinimum));
 			Rectangle clientRect = this.ClientRectangle;
 			
 			clientRect.Height = (int)(clientRect.Height * percent);
@@ -365,7 +372,7 @@ namespace CustomControls
 
 			if (_myBars >= 2) {
 				barBrush = new SolidBrush(_myProgressBarColor2);
-				percent = ((float)(_myValue2-_myMinimum) / (float)(_myMaximum2 - _myMinimum));
+				percent = (_myMaximum2 == _myMinimum) ? 0f : ((float)(_myValue2-_myMinimum) / (float)(_myMaximum2 - _myMinimum));
 
 				clientRect = this.ClientRectangle;
 				clientRect.Height = (int)(clientRect.Height * percent);
@@ -380,7 +387,7 @@ namespace CustomControls
 
 			if (_myBars >= 3) {
 				barBrush = new SolidBrush(_myProgressBarColor3);
-				percent = ((float)(_myValue3-_myMinimum) / (float)(_myMaximum3 - _myMinimum));
+				percent = (_myMaximum3 == _myMinimum) ? 0f : ((float)(_myValue3-_myMinimum) / (float)(_myMaximum3 - _myMinimum));
 
 				clientRect = this.ClientRectangle;
 				clientRect.Height = (int)(clientRect.Height * percent);
@@ -409,6 +416,7 @@ namespace CustomControls
 
 			g.DrawImage(backBuffer, 0, 0);
 			backGraphics.Dispose();
+			backBuffer.Dispose();
 		}
 		#endregion
 
@@ -418,6 +426,8 @@ namespace CustomControls
 			{
 				if(components != null)
 					components.Dispose();
+				if (backgroundBrush != null)
+					backgroundBrush.Dispose();
 			}
 			base.Dispose( disposing );
 		}
