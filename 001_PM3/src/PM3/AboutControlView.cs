@@ -304,7 +304,7 @@ namespace PM3
                 if (textBoxRxSubscriptions.Text != value)
                 {
                     textBoxRxSubscriptions.Text = value;
-                    if (textBoxRxSubscriptions.Text.Length > 25)
+                    if (textBoxRxSubscriptions.Text.Length > 25 && !textBoxRxSubscriptions.Multiline)
                     {
                         textBoxRxSubscriptions.Top -= 21;
                         textBoxRxSubscriptions.Height += 20;
