@@ -234,6 +234,13 @@ namespace PM3.Tests
                     Click(view, "buttonSetNewReference");
                     lock (rig.Receiver.Sync) Assert.Equal("50.5,-113.25,1010.5", rig.Receiver.State.BaseRef);
                     Assert.True(Rig.WaitFor(() => Math.Abs(rig.Db.BaseKnownCoordinatesList[0].dLatitude - 50.5) < 1e-6, 5000));
+
+                    // a latitude between 0 and -1 keeps its sign in D M S
+                    view.comboBoxDMS_SelectedIndex = 0;
+                    view.textBoxLatitude_Text = "-0 30 0";
+                    view.textBoxLongitude_Text = "-113 15 0";
+                    Click(view, "buttonSetNewReference");
+                    lock (rig.Receiver.Sync) Assert.Equal("-0.5,-113.25,1010.5", rig.Receiver.State.BaseRef);
                 }
             }
         }

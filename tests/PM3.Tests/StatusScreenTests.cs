@@ -108,10 +108,7 @@ namespace PM3.Tests
             Assert.Equal("ft", Row(view, "Height", 2));
 
             // Galileo tracked on E1BC alone lights the Galileo indicator
-            var resources = typeof(PositionControlView).Assembly.GetType("PM3.Properties.Resources").GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
-            var original = (System.Resources.ResourceManager)resources.GetValue(null);
-            resources.SetValue(null, new TaggedResources(original));
-            try
+            WithTaggedResources(() =>
             {
                 rig.Receiver.Options.Galileo = true;
                 rig.Receiver.Handle("$JSIGNAL,EXCLUDE,GALE5A,GALE5B");
@@ -119,6 +116,17 @@ namespace PM3.Tests
                 db.ResetSTATUpdateData();
                 Assert.True(Rig.WaitFor(() => db.bSystem_E1bc && !db.bSystem_E5a));
                 Assert.True(Rig.WaitFor(() => (string)Find<PictureBox>(view, "pictureBoxGALLED").Image.Tag == "green_indicator", 3000));
+            });
+        }
+
+        private static void WithTaggedResources(Action body)
+        {
+            var resources = typeof(PositionControlView).Assembly.GetType("PM3.Properties.Resources").GetField("resourceMan", BindingFlags.NonPublic | BindingFlags.Static);
+            var original = (System.Resources.ResourceManager)resources.GetValue(null);
+            resources.SetValue(null, new TaggedResources(original));
+            try
+            {
+                body();
             }
             finally
             {
@@ -315,6 +323,7 @@ namespace PM3.Tests
             Assert.True(Sent("$JRAD,1,P"));
             Assert.Equal("Initializing with current position...", Text(view, "labelStatusInformation"));
             Assert.True(Rig.WaitFor(() => Text(view, "labelStatusInformation") == "Reference set.", 7000));
+            WithTaggedResources(() => Assert.True(Rig.WaitFor(() => (string)Find<PictureBox>(view, "pictureBoxeDifLED").Image.Tag == "green_indicator", 7000)));
 
             Find<Button>(view, "buttonMRUCPRecalibrate").PerformClick();
             Assert.True(Sent("$JRAD,2"));
@@ -383,6 +392,12 @@ namespace PM3.Tests
             Assert.StartsWith("-114.25", db.sLongitude);
             reg.HeightTypeIndex = 1;
             Assert.Equal("328.084", db.sHeight);
+
+            BitConverter.GetBytes(-0.5125).CopyTo(payload, 12);
+            packet = ProcessSerialDataTests.Bin(1, payload);
+            new ProcessSerialData().processor_NewSerialDataReceived(this, packet, packet.Length);
+            reg.DMSTypeIndex = 0;
+            Assert.Equal("-0 30 45.00000", db.sLatitude);
         }
     }
 }
