@@ -79,7 +79,7 @@ namespace PM3
         bool textBoxGNSSUsed_Visible { get; set; }
         bool labelTotalUsed_Visible { get; set; }
         bool textBoxGNSSTracked_Visible { get; set; }
-        bool labelAboveMask_Visible { get; set; }
+        bool labelTracked_Visible { get; set; }
         bool textboxSlaveTracked_Visible { get; set; }
         bool labelSlaveTracked_Visible { get; set; }
         bool textBoxSBASTracked_Visible { get; set; }       

@@ -763,7 +763,7 @@ namespace PM3
             get { return textBoxGNSSTracked.Visible; }
         }
 
-        public bool labelAboveMask_Visible
+        public bool labelTracked_Visible
         {
             set { labelTracked.Visible = value; }
             get { return labelTracked.Visible; }

@@ -513,7 +513,7 @@ namespace PM3
                 this.view.textBoxGNSSUsed_Visible = this.db.GNSSUsed == 0 ? false : true;
                 this.view.labelTotalUsed_Visible = this.db.GNSSUsed == 0 ? false : true;
                 this.view.textBoxGNSSTracked_Visible = this.db.GNSSTracked == 0 ? false : true;
-                this.view.labelAboveMask_Visible = this.db.GNSSTracked == 0 ? false : true;
+                this.view.labelTracked_Visible = this.db.GNSSTracked == 0 ? false : true;
                 
                 /* Show SBAS information if SBAS orientation is selected.
                  * If SBAS is selected as active satellite system, 

@@ -1164,7 +1164,7 @@ namespace PM3
 		/// <summary>
 		/// Gets and specifies the visibility of the control in the interface.
 		/// </summary>
-		public bool labelAboveMask_Visible
+		public bool labelTracked_Visible
 		{
 			get { return labelTracked.Visible; }
 			set { labelTracked.Visible = value; }

@@ -500,12 +500,12 @@ namespace PM3
                 if (db.GNSSTracked == 0)
                 {
                     view.textBoxGNSSTracked_Visible = false;
-                    view.labelAboveMask_Visible = false;
+                    view.labelTracked_Visible = false;
                 }
                 else
                 {
                     view.textBoxGNSSTracked_Visible = true;
-                    view.labelAboveMask_Visible = true;
+                    view.labelTracked_Visible = true;
                 }
 
                 if (db.IsVector && db.GNSSSlaveTracked > 0)
