@@ -62,28 +62,28 @@ namespace PM3
                             {
                                 try
                                 {
-                                    string strom = line.Trim().TrimEnd("\r\n".ToCharArray()).ToUpper();
+                                    string waitText = line.Trim().TrimEnd("\r\n".ToCharArray()).ToUpper();
                                     int _delay = 0;
-                                    if (strom.StartsWith("WAIT,"))
+                                    if (waitText.StartsWith("WAIT,"))
                                     {
-                                        strom = strom.Substring(5);
+                                        waitText = waitText.Substring(5);
                                     }
-                                    if (strom.EndsWith("M"))
+                                    if (waitText.EndsWith("M"))
                                     {
-                                        strom = strom.TrimEnd("M".ToCharArray());
-                                        _delay = int.Parse(strom);
+                                        waitText = waitText.TrimEnd("M".ToCharArray());
+                                        _delay = int.Parse(waitText);
                                         _delay = _delay * 60000;
                                     }
-                                    else if (strom.EndsWith("H"))
+                                    else if (waitText.EndsWith("H"))
                                     {
-                                        strom = strom.TrimEnd("H".ToCharArray());
-                                        _delay = int.Parse(strom);
+                                        waitText = waitText.TrimEnd("H".ToCharArray());
+                                        _delay = int.Parse(waitText);
                                         _delay = _delay * 3600000;
                                     }
-                                    else if (strom.EndsWith("S"))
+                                    else if (waitText.EndsWith("S"))
                                     {
-                                        strom = strom.TrimEnd("S".ToCharArray());
-                                        _delay = int.Parse(strom);
+                                        waitText = waitText.TrimEnd("S".ToCharArray());
+                                        _delay = int.Parse(waitText);
                                         _delay = _delay * 1000;
                                     }
 

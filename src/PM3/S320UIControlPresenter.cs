@@ -180,8 +180,8 @@ namespace PM3
                                     }
                                 }
                             }
-                            string aa = "DIRECT," + db.DataS320Config.DirectIP + "," + db.DataS320Config.DirectPort;
-                            this.OnWriteLine(s + "$GSMCFG," + aa);
+                            string directConfig = "DIRECT," + db.DataS320Config.DirectIP + "," + db.DataS320Config.DirectPort;
+                            this.OnWriteLine(s + "$GSMCFG," + directConfig);
                             view.labelStatus_Text = "S320: set GSM config";
                             System.Threading.Thread.Sleep(1000);
                             view.labelStatus_Text = "Writing out S320 settings...";

@@ -773,7 +773,7 @@ namespace PM3
         // ------------------------------------------------------------------------------------------
         private void view_panelSatellitePolarPlotPaint(object sender, PaintEventArgs e)
         {
-            Graphics ooo = e.Graphics;
+            Graphics panelGraphics = e.Graphics;
             Bitmap OffscreenBitmap;
             Graphics OffscreenGraphics;
             Rectangle rect;
@@ -902,7 +902,7 @@ namespace PM3
                     OffscreenGraphics.DrawEllipse(blackPen, satLocation);
                 }
             }
-            ooo.DrawImage(OffscreenBitmap, 0, 0);
+            panelGraphics.DrawImage(OffscreenBitmap, 0, 0);
             OffscreenGraphics.Dispose();
             OffscreenBitmap.Dispose();
         }
