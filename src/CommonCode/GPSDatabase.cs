@@ -879,6 +879,14 @@ namespace CommonCode
         }
 
         /// <summary>
+        /// Whole degrees of a coordinate with its sign, so -0.5 gives "-0" and -45.5 gives "-45".
+        /// </summary>
+        public static string DegreesText(double value)
+        {
+            return (value < 0 ? "-" : "") + (Int32)Math.Abs(value);
+        }
+
+        /// <summary>
         /// Radians to degrees through the full-turn ratio: π/2 gives 90 and π gives 180.
         /// </summary>
         double RAD2DEG(double dValue)
@@ -3371,12 +3379,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._mydLatitude) - (Int32)Math.Abs(this._mydLatitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (this._mydLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLatitude) + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
+                            return DegreesText(this._mydLatitude) + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._mydLatitude) - (Int32)Math.Abs(this._mydLatitude)) * 60.0;
-                            return (this._mydLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLatitude) + " " + Min.ToString("00.000000");
+                            return DegreesText(this._mydLatitude) + " " + Min.ToString("00.000000");
                         }
                     default:
                         return this._mydLatitude.ToString("00.00000000");
@@ -3434,12 +3442,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._mydLongitude) - (Int32)Math.Abs(this._mydLongitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (this._mydLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLongitude) + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
+                            return DegreesText(this._mydLongitude) + " " + Min.ToString("00") + " " + Sec.ToString("00.00000");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._mydLongitude) - (Int32)Math.Abs(this._mydLongitude)) * 60.0;
-                            return (this._mydLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._mydLongitude) + " " + Min.ToString("00.00000");
+                            return DegreesText(this._mydLongitude) + " " + Min.ToString("00.00000");
                         }
                     default:
                         return this._mydLongitude.ToString("000.00000000");
@@ -5661,12 +5669,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myReferenceLatitude) - (Int32)Math.Abs(this._myReferenceLatitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (this._myReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLatitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return DegreesText(this._myReferenceLatitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myReferenceLatitude) - (Int32)Math.Abs(this._myReferenceLatitude)) * 60.0;
-                            return (this._myReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLatitude) + " " + Min.ToString("0#.######");
+                            return DegreesText(this._myReferenceLatitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myReferenceLatitude.ToString("###.########");
@@ -5753,12 +5761,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myReferenceLongitude) - (Int32)Math.Abs(this._myReferenceLongitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (this._myReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLongitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return DegreesText(this._myReferenceLongitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myReferenceLongitude) - (Int32)Math.Abs(this._myReferenceLongitude)) * 60.0;
-                            return (this._myReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myReferenceLongitude) + " " + Min.ToString("0#.######");
+                            return DegreesText(this._myReferenceLongitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myReferenceLongitude.ToString("###.########");
@@ -5937,12 +5945,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myBaseReferenceLatitude) - (Int32)Math.Abs(this._myBaseReferenceLatitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (this._myBaseReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLatitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return DegreesText(this._myBaseReferenceLatitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myBaseReferenceLatitude) - (Int32)Math.Abs(this._myBaseReferenceLatitude)) * 60.0;
-                            return (this._myBaseReferenceLatitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLatitude) + " " + Min.ToString("0#.######");
+                            return DegreesText(this._myBaseReferenceLatitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myBaseReferenceLatitude.ToString("###.########");
@@ -5976,12 +5984,12 @@ namespace CommonCode
                             Min = ((Math.Abs(this._myBaseReferenceLongitude) - (Int32)Math.Abs(this._myBaseReferenceLongitude)) * 60.0);
                             Double Sec = (Min - (Int32)Min) * 60.0;
                             Min = (Int32)Min;
-                            return (this._myBaseReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLongitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
+                            return DegreesText(this._myBaseReferenceLongitude) + " " + Min.ToString("0#") + " " + Sec.ToString("0#.#####");
                         }
                     case 1:
                         {
                             Double Min = (Math.Abs(this._myBaseReferenceLongitude) - (Int32)Math.Abs(this._myBaseReferenceLongitude)) * 60.0;
-                            return (this._myBaseReferenceLongitude < 0 ? "-" : "") + (Int32)Math.Abs(this._myBaseReferenceLongitude) + " " + Min.ToString("0#.######");
+                            return DegreesText(this._myBaseReferenceLongitude) + " " + Min.ToString("0#.######");
                         }
                     default:
                         return this._myBaseReferenceLongitude.ToString("###.########");

@@ -634,11 +634,11 @@ namespace PM3
                         double newLatMinutes = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude))) * 60;
                         double newLatSeconds = (newLatMinutes - (int)newLatMinutes) * 60;
                         newLatMinutes = (int)newLatMinutes;
-                        view.textBoxLatitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude) + " " + newLatMinutes.ToString("0#") + " " + newLatSeconds.ToString("0#.#####");
+                        view.textBoxLatitude_Text = CommonCode.GPSDatabase.DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude) + " " + newLatMinutes.ToString("0#") + " " + newLatSeconds.ToString("0#.#####");
                         break;
                     case 1:
                         double newLatMinutes2 = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude))) * 60;
-                        view.textBoxLatitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude) + " " + newLatMinutes2.ToString("0#.######");
+                        view.textBoxLatitude_Text = CommonCode.GPSDatabase.DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude) + " " + newLatMinutes2.ToString("0#.######");
                         break;
                     case 2:
                         view.textBoxLatitude_Text = db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLatitude.ToString("###.########");
@@ -651,11 +651,11 @@ namespace PM3
                         double newLonMinutes = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude))) * 60;
                         double newLonSeconds = (newLonMinutes - (int)newLonMinutes) * 60;
                         newLonMinutes = (int)newLonMinutes;
-                        view.textBoxLongitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude) + " " + newLonMinutes.ToString("0#") + " " + newLonSeconds.ToString("0#.#####");
+                        view.textBoxLongitude_Text = CommonCode.GPSDatabase.DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude) + " " + newLonMinutes.ToString("0#") + " " + newLonSeconds.ToString("0#.#####");
                         break;
                     case 1:
                         double newLonMinutes2 = ((Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude)) - ((int)Math.Abs(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude))) * 60;
-                        view.textBoxLongitude_Text = DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude) + " " + newLonMinutes2.ToString("0#.######");
+                        view.textBoxLongitude_Text = CommonCode.GPSDatabase.DegreesText(db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude) + " " + newLonMinutes2.ToString("0#.######");
                         break;
                     case 2:
                         view.textBoxLongitude_Text = db.BaseKnownCoordinatesList[(int)view.numericUpDownBaseCoords_Value - 1].dLongitude.ToString("###.########");
@@ -672,11 +672,6 @@ namespace PM3
                 view.textBoxLongitude_Text = "";
                 view.textBoxHeight_Text = "";
             }
-        }
-
-        private string DegreesText(double value)
-        {
-            return (value < 0 && value > -1) ? "-0" : ((int)value).ToString();
         }
 
         private void view_ControlDisposed(object sender, EventArgs e)
