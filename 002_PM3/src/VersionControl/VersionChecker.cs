@@ -24,7 +24,7 @@ namespace VersionControl
 			try
 			{
 				document = new System.Xml.XmlDocument();
-				document.Load(@"http://downloads.example/download/PocketMAX3/Desktop/PM3Desktop.application");
+				document.Load(@"https://downloads.example/download/PocketMAX3/Desktop/PM3Desktop.application");
 				bInternetConnection = true;
 			}
 			catch (System.Net.WebException)
@@ -131,7 +131,7 @@ namespace VersionControl
 
 						if (dr == System.Windows.Forms.DialogResult.OK)
 						{
-							string Url = "http://downloads.example/download/PocketMAX3/Desktop/Application Files/";
+							string Url = "https://downloads.example/download/PocketMAX3/Desktop/Application Files/";
 							Url += sCurrentAppName + "_" + NewVersion[0].ToString() + "_" +
 								NewVersion[1].ToString() + "_" + NewVersion[2].ToString() +
 								"_" + NewVersion[3].ToString() + "/" + sCurrentAppName + "_v" + NewVersion[0].ToString()
@@ -213,7 +213,7 @@ namespace VersionControl
 				Message.Body = sMsg;
 				SmtpMail = new System.Net.Mail.SmtpClient("smtp.office365.com", 587);
 				
-				SmtpMail.Credentials = new System.Net.NetworkCredential("scanner@vendor.example", "<SMTP_PASSWORD>");
+				SmtpMail.Credentials = new System.Net.NetworkCredential("scanner@vendor.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]);
 				SmtpMail.EnableSsl = true;
 				if (Environment.MachineName != "DEV-PC01")
 				{
@@ -266,7 +266,7 @@ namespace VersionControl
 			{
 				Message.Body = sMsg;
 				System.Net.Mail.SmtpClient SmtpMail = new System.Net.Mail.SmtpClient("smtp.office365.com", 587);
-				SmtpMail.Credentials = new System.Net.NetworkCredential("scanner@vendor.example", "<SMTP_PASSWORD>");
+				SmtpMail.Credentials = new System.Net.NetworkCredential("scanner@vendor.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]);
 				SmtpMail.EnableSsl = true;
 				SmtpMail.Send(Message);
 				System.Windows.Forms.MessageBox.Show("Thank you for your feedback!\nSomeone will be in touch shortly.",Resources.ApplicationNameHGPS);
