@@ -9,7 +9,11 @@ done
 export MONO_IOMAP=all
 mono stubs/ReceiverStub/bin/Debug/net48/ReceiverStub.exe --port 5017 "$@" &
 mono stubs/WebStub/bin/Debug/net48/WebStub.exe --port 5080 --version "${WEB_VERSION:-0.0.0.0}" &
-trap 'kill $(jobs -p) 2>/dev/null' EXIT
+# The version check goes over https: the program trusts the web stand-in's certificate (for *.example names alone)
+# through a Mono trust store of its own, so the user's store is left alone.
+export XDG_CONFIG_HOME=$(mktemp -d)
+cert-sync --user --quiet stubs/WebStub/webstub.crt
+trap 'kill $(jobs -p) 2>/dev/null; rm -rf "$XDG_CONFIG_HOME"' EXIT
 export http_proxy=http://127.0.0.1:5080
 if [ -n "$DISPLAY" ]; then
   mono bin/Debug/net48/PM3.exe

@@ -33,7 +33,7 @@ namespace VersionControl
             try
             {
                 document = new XmlDocument();   // Create new instance of the XML document
-                document.Load("http://www.downloads.example/download/PocketMAX3/Mobile/PM3Mobile.application");
+                document.Load("https://www.downloads.example/download/PocketMAX3/Mobile/PM3Mobile.application");
                 bInternetConnection = true;     // Connection exists to the company server - we can check for new versions
             }
 
@@ -147,7 +147,7 @@ namespace VersionControl
                             // For now we will limit to only the mobile Application (no new HEX files)
                             try
                             {
-                                string fileName = "http://www.downloads.example/download/PocketMAX3/Mobile/Application Files/" +
+                                string fileName = "https://www.downloads.example/download/PocketMAX3/Mobile/Application Files/" +
                                                     sCurrentAppName + "_" + sNewVersionField[0] + "_" + sNewVersionField[1] + "_" + sNewVersionField[2] + "_" + sNewVersionField[3] + "/" +
                                                     sCurrentAppName + "_v" + sNewVersionField[0] + "." + sNewVersionField[1] + "." + sNewVersionField[2] +"." + sNewVersionField[3] + ".cab";
                                 

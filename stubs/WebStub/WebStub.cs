@@ -3,6 +3,8 @@
 // mono WebStub.exe --port 5080 --version 9.9.9.9 [--log file]
 // Then run the program with http_proxy=http://127.0.0.1:5080 (and no_proxy unset): its requests arrive here
 // as proxy requests (absolute URI in the request line); they are matched by path, whatever the host.
+// An https request arrives as CONNECT: the stand-in answers the TLS handshake with webstub.pfx (self-signed, for
+// *.example names alone; webstub.crt is its certificate, which a client must trust) and reads the request inside.
 //   GET  .../*.application  the update manifest that VersionChecker reads, announcing --version for PM3.application
 //   POST .../gdform.php                                          error report / feedback: recorded, "200 OK"
 //   anything else                                                "404 Not Found" (so the .cab download after an
@@ -14,7 +16,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 
@@ -33,6 +37,10 @@ namespace WebStub
     {
         public const string ManifestSuffix = ".application";
         public const string ReportPath = "/gdform.php";
+
+        /// <summary>Certificate of the https side, from webstub.pfx beside the stand-in.</summary>
+        public static readonly X509Certificate2 Certificate = new X509Certificate2(
+            Path.Combine(Path.GetDirectoryName(typeof(WebServer).Assembly.Location), "webstub.pfx"), "");
 
         /// <summary>Version announced in the manifest for PM3.application.</summary>
         public string Version;
@@ -90,10 +98,22 @@ namespace WebStub
             {
                 using (client)
                 {
-                    NetworkStream stream = client.GetStream();
+                    Stream stream = client.GetStream();
                     string[] lines = ReadHead(stream).Split(new[] { "\r\n" }, StringSplitOptions.None);
                     string[] requestLine = lines[0].Split(' ');
                     if (requestLine.Length < 2) return;
+                    string tunnel = null;
+                    if (requestLine[0] == "CONNECT")
+                    {
+                        tunnel = "https://" + requestLine[1].Split(':')[0];
+                        Write(stream, "HTTP/1.1 200 Connection established\r\n\r\n");
+                        SslStream ssl = new SslStream(stream);
+                        ssl.AuthenticateAsServer(Certificate);
+                        stream = ssl;
+                        lines = ReadHead(stream).Split(new[] { "\r\n" }, StringSplitOptions.None);
+                        requestLine = lines[0].Split(' ');
+                        if (requestLine.Length < 2) return;
+                    }
                     int length = 0;
                     bool expectContinue = false;
                     foreach (string line in lines)
@@ -112,7 +132,7 @@ namespace WebStub
 
                     WebRequestRecord record = new WebRequestRecord();
                     record.Method = requestLine[0].ToUpperInvariant();
-                    record.Url = requestLine[1];
+                    record.Url = tunnel + requestLine[1];
                     record.Body = Encoding.ASCII.GetString(body);
                     lock (Received) Received.Add(record);
                     Log(record);

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using CommonCode;
 using ReceiverStub;
@@ -300,6 +302,12 @@ namespace PM3.Tests
             }
         }
 
+        // The version check goes over https: the web stand-in's self-signed certificate is trusted here, and no other.
+        static bool TrustTheWebStandIn(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
+        {
+            return certificate.GetCertHashString() == WebServer.Certificate.GetCertHashString();
+        }
+
         static Type Checker
         {
             get { return typeof(MainFormView).Assembly.GetType("VersionControl.VersionChecker"); }
@@ -312,6 +320,7 @@ namespace PM3.Tests
             web.Start(0);
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + web.Port);   // as Mono does with http_proxy
+            ServicePointManager.ServerCertificateValidationCallback = TrustTheWebStandIn;
             try
             {
                 string caption = null;
@@ -323,7 +332,7 @@ namespace PM3.Tests
                 web.Version = "0.0.0.0";
                 checker = Activator.CreateInstance(Checker, true);
                 Assert.False((bool)Checker.GetMethod("bXmlVersionUpdate").Invoke(checker, new object[] { "PM3", "0.0.0.0", true, false }));
-                Assert.Equal(2, web.Received.Count(r => r.Url.EndsWith(WebServer.ManifestSuffix)));
+                Assert.Equal(2, web.Received.Count(r => r.Url.StartsWith("https://") && r.Url.EndsWith(WebServer.ManifestSuffix)));
 
                 Assert.True((bool)Checker.GetMethod("PostError").Invoke(null, new object[] { new InvalidOperationException("boom") }));
                 WebRequestRecord post = web.Received.Last();
@@ -333,6 +342,7 @@ namespace PM3.Tests
             finally
             {
                 WebRequest.DefaultWebProxy = proxy;
+                ServicePointManager.ServerCertificateValidationCallback = null;
                 web.Stop();
             }
         }
@@ -344,6 +354,7 @@ namespace PM3.Tests
             web.Start(0);
             IWebProxy proxy = WebRequest.DefaultWebProxy;
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + web.Port);
+            ServicePointManager.ServerCertificateValidationCallback = TrustTheWebStandIn;
             MethodInfo main = typeof(MainFormView).Assembly.GetType("PM3.Program").GetMethod("Main", Any);
             try
             {
@@ -359,6 +370,7 @@ namespace PM3.Tests
             finally
             {
                 WebRequest.DefaultWebProxy = proxy;
+                ServicePointManager.ServerCertificateValidationCallback = null;
                 web.Stop();
             }
         }
