@@ -1,6 +1,7 @@
 /*
- * Runs callbacks on the thread that last read Current, through a hidden control created there.
- * A read on another thread replaces the shared static control, so every instance targets the newest one; Post
+ * Runs callbacks on the thread that last read Current with a message loop running (or first read it), through a
+ * hidden control created there. A read on another such thread replaces the shared static control, so every instance
+ * targets the newest one; a read on a thread without a message loop keeps the control where it is. Post
  * queues a callback, while Send waits for it to finish.
  */
 using System;
@@ -20,7 +21,7 @@ namespace PM3
             get
             {
                 Control previous = contextControl;
-                if (previous != null && previous.IsHandleCreated && !previous.InvokeRequired && context != null)
+                if (previous != null && previous.IsHandleCreated && (!previous.InvokeRequired || !Application.MessageLoop) && context != null)
                 {
                     return context;
                 }

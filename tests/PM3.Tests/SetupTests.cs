@@ -332,6 +332,13 @@ namespace PM3.Tests
                 Assert.Equal(FormDialogResult.Close, view.FormDialogResult);
                 Rig.WaitFor(() => false, 200);
                 Assert.Equal(sent, rig.Receiver.ReceivedLines().Length);
+
+                // A thread without a message loop that reads the context leaves it on the window's thread.
+                SynchronizationContext other = null;
+                var reader = new System.Threading.Thread(() => other = SynchronizationContext.Current);
+                reader.Start();
+                reader.Join();
+                Assert.Same(Rig.Get(view, "context"), other);
                 view.Close();
 
                 view = new SaveSettingsControlView(conn);
