@@ -100,20 +100,18 @@ namespace WebStub
                 {
                     Stream stream = client.GetStream();
                     string[] lines = ReadHead(stream).Split(new[] { "\r\n" }, StringSplitOptions.None);
-                    string[] requestLine = lines[0].Split(' ');
-                    if (requestLine.Length < 2) return;
                     string tunnel = null;
-                    if (requestLine[0] == "CONNECT")
+                    if (lines[0].StartsWith("CONNECT "))
                     {
-                        tunnel = "https://" + requestLine[1].Split(':')[0];
+                        tunnel = "https://" + lines[0].Split(' ', ':')[1];
                         Write(stream, "HTTP/1.1 200 Connection established\r\n\r\n");
                         SslStream ssl = new SslStream(stream);
                         ssl.AuthenticateAsServer(Certificate);
                         stream = ssl;
                         lines = ReadHead(stream).Split(new[] { "\r\n" }, StringSplitOptions.None);
-                        requestLine = lines[0].Split(' ');
-                        if (requestLine.Length < 2) return;
                     }
+                    string[] requestLine = lines[0].Split(' ');
+                    if (requestLine.Length < 2) return;
                     int length = 0;
                     bool expectContinue = false;
                     foreach (string line in lines)
